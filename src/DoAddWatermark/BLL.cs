@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using Microsoft.Win32;
+
+namespace DoAddWatermark
+{
+    public class BLL
+    {
+        /// <summary>
+        /// Trial-use limit; public and non-const, so any code can change it at runtime.
+        /// </summary>
+        public static int SetTryNum = 30;
+        public static string strRegistry = "SOFTWARE\\TorvaNix";
+        /// <summary>
+        /// Subkey nested under strRegistry, so deleting that key also removes this one.
+        /// </summary>
+        public static string strNewVerson = "SOFTWARE\\TorvaNix\\K_New_KM";
+        public static string msgCaption = "Warning";
+        public static string msgRegError = "Registry Key Error. Please contact Software Service Providers";
+        public static string msgRegSuccess = "Registry successfull.";
+        /// <summary>
+        /// Ends with a space because the caller's ID is appended; keep the trailing "is ".
+        /// </summary>
+        public static string msgTryEnd = "Trial Version Ends ! Please contact TelriBex! Your Mobile ID is ";
+        /// <summary>
+        /// Like msgTryEnd, this is a prefix that expects the ID to follow.
+        /// </summary>
+        public static string msgTry = "Trial Times Left ! Please contact TelriBex! Your Mobile ID is ";
+        public static string msgUpdate = "You are already using the latest version !";
+        public static string col_Input_Text = "Input File";
+        public static string col_Output_Text = "Output File";
+        public static string col_Split_Text = "Split From";
+        public static string col_Angle_Text = "Angle";
+        public static string col_Pages_Text = "Page #";
+        public static string msgPopUp = "Watermark sucess";
+        public static string msgSelOutPut = "Selecting folders in your file path !";
+        public BLL()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using nsWSPDF.nsPdfConverter.Interop;
+
+namespace DoPDFToPPT
+{
+    /// <summary>
+    /// PowerPoint output with no extra converter settings; the filter and extension only offer
+    /// .pptx.
+    /// </summary>
+    public class GForm6 : BaseFileFormatDetail
+    {
+        public override FileFormat Format { get { return FileFormat.PPT; } }
+        public override string Filter { get { return "PowerPoint Files(*.pptx)|*.pptx"; } }
+        public override string ConverterPluginInfo { get { return "Ppt documents iterator"; } }
+        public override string StandardExtension { get { return ".pptx"; } }
+        public override string ButtonText { get { return BLL.CommonLanguages.ToPPTButtonText; } }
+        public override void SetConvertConfig(ConvertConfig config, DocObjectClass indocObjectClass, DocObjectClass docObjectClass, PDFConverter converterCore)
+        {
+        }
+    }
+}
