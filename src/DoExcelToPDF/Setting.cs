@@ -13,7 +13,7 @@ namespace DoExcelToPDF
 {
     public class Setting : System.Windows.Forms.Form
     {
-        private Form1 mainForm;
+        private TorvaNix.MainForm mainForm;
         private PageSizeType pageSizeType = PageSizeType.Default;
         internal TabControl tabControl;
         private FolderBrowserDialog folderBrowserDialog;
@@ -50,7 +50,7 @@ namespace DoExcelToPDF
         private RadioButton rdoPermissions;
 
 
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
 
 
@@ -87,7 +87,7 @@ namespace DoExcelToPDF
 
             // Must follow Initial so the font comes from the saved name in cboFont rather than the
             // first list entry.
-            mainForm.fontChinese = iTextSharp.text.FontFactory.GetFont(cboFont.Text, iTextSharp.text.BaseFont.IDENTITY_H, false);
+            mainForm.fontChinese = iTextSharp.text.FontFactory.GetFont(cboFont.Text, iTextSharp.text.pdf.BaseFont.IDENTITY_H, false);
         }
 
         public void btnOk_Click(object sender, EventArgs e)
@@ -162,7 +162,7 @@ namespace DoExcelToPDF
 
                 }
 
-                mainForm.fontChinese = iTextSharp.text.FontFactory.GetFont(cboFont.Text, iTextSharp.text.BaseFont.IDENTITY_H, false);
+                mainForm.fontChinese = iTextSharp.text.FontFactory.GetFont(cboFont.Text, iTextSharp.text.pdf.BaseFont.IDENTITY_H, false);
 
                 #endregion
 

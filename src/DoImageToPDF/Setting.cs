@@ -7,9 +7,10 @@ using System.Xml;
 
 namespace DoImageToPDF
 {
+    using BLL = TorvaNix.BLL;
 	public class Setting : System.Windows.Forms.Form
 	{
-		private Form1 mainForm;
+		private TorvaNix.MainForm mainForm;
 
 		private TorvaNix.PageSizeType selectedPageSizeType;
 
@@ -109,7 +110,7 @@ namespace DoImageToPDF
 
 		private System.Windows.Forms.RadioButton rdoPermissions;
 
-		public Setting(Form1 form)
+		public Setting(TorvaNix.MainForm form)
 		{
 			RuntimeInit.Initialize();
 			// Default is set before the controls are built. It is used if the user confirms with

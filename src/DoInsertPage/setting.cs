@@ -11,7 +11,7 @@ namespace DoInsertPage
 {
 	public class Setting : Form
 	{
-		private Form1 mainForm;
+		private TorvaNix.MainForm mainForm;
 
 		private PageSizeType pageSizeType;
 
@@ -81,7 +81,7 @@ namespace DoInsertPage
 
 		private RadioButton rdoPermissions;
 
-		public Setting(Form1 form)
+		public Setting(TorvaNix.MainForm form)
 		{
 			pageSizeType = PageSizeType.Default;
 			InitializeComponent();

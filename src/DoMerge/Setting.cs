@@ -9,13 +9,14 @@ using DoPageCut;
 
 namespace DoMerge
 {
+    using BLL = TorvaNix.BLL;
     public partial class Setting : Form
     {
         
-        private Form1 form1;
+        private TorvaNix.MainForm form1;
         PageSizeType pageSize = PageSizeType.Default; 
 
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             InitializeComponent();
             form1 = form;

@@ -67,7 +67,7 @@ namespace DoPDFTextDelete
 {
 	public class Setting : Form
 	{
-		private Form1 mainForm;
+		private TorvaNix.MainForm mainForm;
 
 		private PageSizeType pageSizeType = PageSizeType.Default;
 
@@ -140,7 +140,7 @@ namespace DoPDFTextDelete
 		/// <summary>
 		/// The main form must be set before InitControl, which writes to it.
 		/// </summary>
-		public Setting(Form1 form)
+		public Setting(TorvaNix.MainForm form)
 		{
 			RuntimeInit.Run();
 			InitializeComponent();

@@ -10,17 +10,18 @@ using Color = System.Drawing.Color;
 
 namespace DoPDFToExcel
 {
+    using BLL = TorvaNix.BLL;
 	public class Setting : Form
     {
         #region 录入代码
-        private Form1 mainForm;     //主窗体
+        private TorvaNix.MainForm mainForm;     //主窗体
         private TorvaNix.PageSizeType pageSize = PageSizeType.Default;   //PDF页面大小
 
         /// <summary>
         /// 构造
         /// </summary>
         /// <param name="form">主窗体</param>
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             //
             // Windows窗体设计支持所必需的

@@ -18,7 +18,7 @@ namespace DoPDFToImage
     /// </summary>
     public class Setting : Form
     {
-        private Form1 form1;
+        private TorvaNix.MainForm form1;
         PageSizeType pageSizeType = PageSizeType.Default;
 
         private System.ComponentModel.IContainer components = null;
@@ -48,7 +48,7 @@ namespace DoPDFToImage
         /// The second tab is removed after InitControl, so only the watermark tab is shown even
         /// though its controls stay built.
         /// </summary>
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             InitializeComponent();
             form1 = form;

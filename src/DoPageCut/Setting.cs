@@ -10,7 +10,7 @@ namespace DoPageCut
     public class Setting : Form
     {
 
-        private Form1 mainForm;
+        private TorvaNix.MainForm mainForm;
         private TorvaNix.PageSizeType pageSizeType;
         internal TabControl tabControl;
 
@@ -46,7 +46,7 @@ namespace DoPageCut
         private GroupBox grpPermissions;
         private RadioButton rdoUserPass;
         private RadioButton rdoPermissions;
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             // Start at Default so a save before any load still writes a valid enum name.
             pageSizeType = TorvaNix.PageSizeType.Default;

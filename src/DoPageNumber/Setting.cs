@@ -15,7 +15,7 @@ namespace DoPageNumber
 {
   public class Setting : Form
   {
-    private Form1 mainForm;
+    private TorvaNix.MainForm mainForm;
     private PageSizeType pageSizeType = PageSizeType.Default;
     internal TabControl tabControl1;
     private FolderBrowserDialog folderBrowserDialog1;
@@ -51,7 +51,7 @@ namespace DoPageNumber
     private RadioButton rdoUserPassword;
     private RadioButton rdoPermissions;
 
-    public Setting(Form1 form)
+    public Setting(TorvaNix.MainForm form)
     {
       this.InitializeComponent();
       this.mainForm = form;

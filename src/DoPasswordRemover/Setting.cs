@@ -10,14 +10,15 @@ using DoPasswordRemover;
 
 namespace DoPasswordRemover
 {
+    using BLL = TorvaNix.BLL;
 	/// <summary>
-	/// Settings dialog that writes the user's choices straight into the owning Form1 on OK and
+	/// Settings dialog that writes the user's choices straight into the owning TorvaNix.MainForm on OK and
 	/// keeps page size, font and watermark values in Setting.xml beside the executable. Conversion
 	/// mode and password values are handed over but not saved to the file.
 	/// </summary>
 	public class Setting : Form
 	{
-		private Form1 mainForm;
+		private TorvaNix.MainForm mainForm;
 
 		private PageSizeType selectedPageSizeType;
 
@@ -117,7 +118,7 @@ namespace DoPasswordRemover
 
 		private RadioButton rdoPermissions;
 
-		public Setting(Form1 form)
+		public Setting(TorvaNix.MainForm form)
 		{
 			// Default is the fallback when no page-size radio is checked on OK.
 			selectedPageSizeType = PageSizeType.Default;

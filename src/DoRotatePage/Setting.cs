@@ -11,9 +11,10 @@ using TorvaNix;
 
 namespace DoRotatePage
 {
+    using BLL = TorvaNix.BLL;
     public class Setting : Form
     {
-        private Form1 mainForm;
+        private TorvaNix.MainForm mainForm;
         private PageSizeType pageSizeType;
         internal TabControl tabControl;
         private FolderBrowserDialog folderBrowserDialog;
@@ -49,7 +50,7 @@ namespace DoRotatePage
         private RadioButton rdoUserPassword;
         private RadioButton rdoOwnerPassword;
 
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             pageSizeType = PageSizeType.Default;
             InitializeComponent();

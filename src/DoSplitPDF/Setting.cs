@@ -11,7 +11,7 @@ namespace DoSplitPDF
 {
   public class Setting : Form
   {
-    private Form1 mainForm;
+    private TorvaNix.MainForm mainForm;
     private PageSizeType pageSizeType = PageSizeType.Default;
     internal TabControl tabControl;
     private FolderBrowserDialog folderBrowserDialog;
@@ -47,7 +47,7 @@ namespace DoSplitPDF
     private RadioButton radioUserPassword;
     private RadioButton radioPermissions;
 
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             InitializeComponent();
             mainForm = form;

@@ -35,7 +35,7 @@ namespace MideLor
         internal GroupBox groupBoxWatermark;
         private GroupBox groupBoxPasswordU;
         private GroupBox groupBoxPermissions;
-        private Form1 mainForm;
+        private TorvaNix.MainForm mainForm;
         private PageSizeType pageSizeType;
         private RadioButton radioButtonFix;
         private RadioButton radioButtonOriginal;
@@ -49,7 +49,7 @@ namespace MideLor
         internal TextBox txtOPassword;
         internal TextBox txtAngle;
 
-        public Setting(Form1 form)
+        public Setting(TorvaNix.MainForm form)
         {
             this.pageSizeType = PageSizeType.Default;
             this.InitializeComponent();

@@ -12,7 +12,7 @@ namespace SyriRex
 {
 	public class Setting : Form
 	{
-		public Setting(Form1 form)
+		public Setting(TorvaNix.MainForm form)
 		{
 			InitializeComponent();
 			this.mainForm = form;
@@ -509,7 +509,7 @@ namespace SyriRex
 			this.grpUserPassword.PerformLayout();
 			base.ResumeLayout(false);
 		}
-		private Form1 mainForm;
+		private TorvaNix.MainForm mainForm;
 		private PageSizeType selectedPageSizeType = PageSizeType.Default;
 		internal TabControl tabControl;
 		private FolderBrowserDialog folderBrowserDialog;

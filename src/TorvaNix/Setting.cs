@@ -599,6 +599,10 @@ namespace TorvaNix
             this.Text = "Setting";
             this.ThemeName = "Office2010Silver";
             this.Load += new System.EventHandler(this.Setting_Load);
+            this.checkBox_0.CheckedChanged += new System.EventHandler(this.chkAddWater_CheckedChanged);
+            this.checkBox_4.CheckedChanged += new System.EventHandler(this.chkAddPassword_CheckedChanged);
+            this.radioButton_0.CheckedChanged += new System.EventHandler(this.radioButton_0_CheckedChanged);
+            this.radioButton_1.CheckedChanged += new System.EventHandler(this.radioButton_1_CheckedChanged);
             this.tabControl_0.ResumeLayout(false);
             this.tabPage_0.ResumeLayout(false);
             this.groupBox_0.ResumeLayout(false);

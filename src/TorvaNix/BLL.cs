@@ -2,8 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
+using System.Configuration;
+using System.Diagnostics;
 
-namespace DoAddWatermark
+namespace TorvaNix
 {
     public class BLL
     {
@@ -13,9 +15,21 @@ namespace DoAddWatermark
         public static int SetTryNum = 30;
         public static string strRegistry = "SOFTWARE\\TorvaNix";
         /// <summary>
-        /// Subkey nested under strRegistry, so deleting that key also removes this one.
+        /// XPath of the newest version in the update server's XML.
         /// </summary>
-        public static string strNewVerson = "SOFTWARE\\TorvaNix\\K_New_KM";
+        public static string strNewVerson = "Update/Version";
+        /// <summary>
+        /// XPath of the list of revoked copies in the update server's XML.
+        /// </summary>
+        public static string strIsInvalid = "Update/Invalid";
+        /// <summary>
+        /// Identifies this copy in the revoked list.
+        /// </summary>
+        public static string s_MKey = Environment.MachineName;
+        /// <summary>
+        /// Set when the update server lists this copy as revoked; read from the registry at the start.
+        /// </summary>
+        public static bool isInvalid;
         public static string msgCaption = "Warning";
         public static string msgRegError = "Registry Key Error. Please contact Software Service Providers";
         public static string msgRegSuccess = "Registry successfull.";
@@ -35,6 +49,19 @@ namespace DoAddWatermark
         public static string col_Pages_Text = "Page #";
         public static string msgPopUp = "Watermark sucess";
         public static string msgSelOutPut = "Selecting folders in your file path !";
+        public static string msgOnwerPassword = "The owner password can not be blank";
+        public static string msgComplete = "process complete";
+        public static string msgInvalid = "This copy has been revoked.";
+
+        public static string getVersion()
+        {
+            return typeof(BLL).Assembly.GetName().Version.ToString();
+        }
+
+        public static void OpenDownloadWebPage()
+        {
+            Process.Start(ConfigurationManager.AppSettings["DownloadPage"] ?? "http://updates.example/");
+        }
         public BLL()
         {
         }

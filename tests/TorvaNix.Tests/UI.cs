@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TorvaNix.Tests
+{
+    /// <summary>Runs an action that may open message boxes, closing each one and keeping its text.</summary>
+    internal static class UI
+    {
+        /// <summary>
+        /// The program reads its settings files beside its exe (Application.StartupPath); under the test
+        /// host that is the host's folder, so the shipped files are laid there anew for each test class.
+        /// </summary>
+        public static void LaySettingsFiles()
+        {
+            string bin = System.IO.Path.GetDirectoryName(new Uri(typeof(UI).Assembly.CodeBase).LocalPath);
+            foreach (string file in System.IO.Directory.GetFiles(bin, "*.xml").Where(f => !f.EndsWith(".Tests.xml")))
+                System.IO.File.Copy(file, System.IO.Path.Combine(Application.StartupPath, System.IO.Path.GetFileName(file)), true);
+        }
+
+        public static List<string> Run(Action action)
+        {
+            List<string> seen = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.GetType().Name.Contains("MessageBox")) continue;
+                    seen.Add(string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+    }
+}
