@@ -156,7 +156,12 @@ namespace TorvaNix
         internal void ShowSetting(Form dialog)
         {
             using (dialog)
+            {
+                iTextSharp.text.Font before = fontChinese;
                 dialog.ShowDialog(this);
+                if (!ReferenceEquals(before, fontChinese))
+                    KeepWatermark(dialog);
+            }
         }
 
         /// <summary>Runs the tool on each row (or once on all rows), then reports the end and the rows that failed.</summary>
@@ -182,6 +187,7 @@ namespace TorvaNix
                 {
                     job.Rows[0].ErrorText = "";
                     tool.Run(job);
+                    job.Written.ForEach(Finish);
                 }
                 catch (Exception ex)
                 {
