@@ -52,32 +52,32 @@ namespace TorvaNix
 
         public void btnMergePDF_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoMerge.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoMerge.Setting(this), Run = RunMerge, AllRows = true });
         }
 
         public void btnSplitPDF_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoSplitPDF.BLL), Setting = () => new DoSplitPDF.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoSplitPDF.BLL), Setting = () => new DoSplitPDF.Setting(this), Run = RunSplit });
         }
 
         public void btnInsertPage_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoInsertPage.BLL), Setting = () => new DoInsertPage.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoInsertPage.BLL), Setting = () => new DoInsertPage.Setting(this), Run = RunInsert });
         }
 
         public void btnDeletePage_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(MideLor.BLL), Setting = () => new MideLor.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(MideLor.BLL), Setting = () => new MideLor.Setting(this), Run = job => RunSelectPages(job, false, MideLor.BLL.strEnterDeletePageNumber) });
         }
 
         public void btnExtractPage_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoExtractPage.BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoExtractPage.BLL), Setting = () => new Setting(this), Run = job => RunSelectPages(job, true, DoExtractPage.BLL.strEnterDeletePageNumber) });
         }
 
         public void btnRotatePage_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoRotatePage.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoRotatePage.Setting(this), Run = RunRotate });
         }
 
         public void btnEncryption_Click(object sender, EventArgs e)
