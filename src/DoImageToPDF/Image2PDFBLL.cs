@@ -87,9 +87,9 @@ namespace DoImageToPDF
                     {
 
                         pdfWidth = PageSize.A4.Width;
-                        float.TryParse(txtWidth, out pdfWidth);
+                        if (!float.TryParse(txtWidth, out pdfWidth)) pdfWidth = PageSize.A4.Width;
                         pdfHeight = PageSize.A4.Height;
-                        float.TryParse(txtHeight, out pdfHeight);
+                        if (!float.TryParse(txtHeight, out pdfHeight)) pdfHeight = PageSize.A4.Height;
                         iTextSharp.text.Rectangle recta = new iTextSharp.text.Rectangle(pdfWidth, pdfHeight);
 
                         document = new Document(recta, 0, 0, 0, 0);
@@ -187,24 +187,24 @@ namespace DoImageToPDF
                                 {
                                     try
                                     {
-                                        img = iTextSharp.text.Image.GetInstance(bm, ImageFormat.Tiff);
+                                        img = GetInstance(bm, ImageFormat.Tiff);
                                     }
                                     catch (Exception)
                                     {
-                                        img = iTextSharp.text.Image.GetInstance(bm, ImageFormat.Png);
+                                        img = GetInstance(bm, ImageFormat.Png);
                                     }
 
                                 }
                                 else if
                                     (fileType == ".jpg" ||
                                     fileType == ".jpeg")
-                                    img = iTextSharp.text.Image.GetInstance(bm, ImageFormat.Jpeg);
+                                    img = GetInstance(bm, ImageFormat.Jpeg);
                                 else if
                                     (fileType == ".bmp" ||
                                     fileType == ".ico")
-                                    img = iTextSharp.text.Image.GetInstance(bm, ImageFormat.Bmp);
+                                    img = GetInstance(bm, ImageFormat.Bmp);
                                 else
-                                    img = iTextSharp.text.Image.GetInstance(bm, ImageFormat.Png);
+                                    img = GetInstance(bm, ImageFormat.Png);
 
                                 // Converts pixels to points at 72 per inch. Example: a 300 dpi
                                 // frame is scaled to 24 percent.
@@ -229,6 +229,16 @@ namespace DoImageToPDF
                 isConvert = false;
             }
             return isConvert;
+        }
+
+        /// <summary>The frame selected in the bitmap, encoded in the format given, as an iTextSharp image.</summary>
+        private static iTextSharp.text.Image GetInstance(Bitmap bm, ImageFormat format)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bm.Save(ms, format);
+                return iTextSharp.text.Image.GetInstance(ms.ToArray());
+            }
         }
 
         private int GetDimension(Bitmap bitmap)

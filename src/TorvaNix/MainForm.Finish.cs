@@ -45,6 +45,7 @@ namespace TorvaNix
         /// <summary>Keeps the watermark of a dialog whose OK was pressed (its OK always sets fontChinese anew).</summary>
         internal void KeepWatermark(Form dialog)
         {
+            KeepImageSize(dialog);
             string[] names;
             if (!watermarkControls.TryGetValue(dialog.GetType().FullName, out names)) return;
             wmText = string.Join(" ", names[0].Split('+').Select(n => ControlText(dialog, n)).Where(t => t.Length > 0));

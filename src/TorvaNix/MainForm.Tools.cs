@@ -7,7 +7,7 @@ namespace TorvaNix
     {
         public void btnToPDF_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoExcelToPDF.BLL), Setting = () => new DoExcelToPDF.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoExcelToPDF.BLL), Setting = () => new DoExcelToPDF.Setting(this), Run = RunToPDF, Filter = "Word, Excel, Text (*.docx;*.xlsx;*.txt)|*.docx;*.xlsx;*.txt" });
         }
 
         public void btnPDFToWord_Click(object sender, EventArgs e)
@@ -92,7 +92,7 @@ namespace TorvaNix
 
         public void btnImageToPDF_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoImageToPDF.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoImageToPDF.Setting(this), Run = RunImageToPDF, AllRows = HowTO1 == ToMode.NTo1, Filter = "Images (*.jpg;*.jpeg;*.png;*.bmp;*.gif;*.tif;*.tiff)|*.jpg;*.jpeg;*.png;*.bmp;*.gif;*.tif;*.tiff" });
         }
 
         public void btnLinkDelete_Click(object sender, EventArgs e)
@@ -117,7 +117,7 @@ namespace TorvaNix
 
         public void btnPPTToPDF_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new Setting(this), Run = RunPPTToPDF, Filter = "PowerPoint (*.pptx)|*.pptx" });
         }
     }
 }

@@ -107,7 +107,11 @@ namespace TorvaNix
         /// <summary>Called by the image dialog when the mode (one PDF an image, or all in one) may have changed.</summary>
         public void Change_TargerFile()
         {
+            tool.AllRows = HowTO1 == ToMode.NTo1;
             RefreshOutputs();
+            if (tool.AllRows)
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells[1].Value = grid.Rows[0].Cells[1].Value;
         }
 
         public void btnAdd_Click(object sender, EventArgs e)
