@@ -231,12 +231,15 @@ namespace DoImageToPDF
             return isConvert;
         }
 
-        /// <summary>The frame selected in the bitmap, encoded in the format given, as an iTextSharp image.</summary>
+        /// <summary>
+        /// The frame selected in the bitmap as an iTextSharp image (the port takes no Bitmap): JPEG as JPEG, the
+        /// rest as PNG, since Mono saves a TIFF from its first frame whichever is selected.
+        /// </summary>
         private static iTextSharp.text.Image GetInstance(Bitmap bm, ImageFormat format)
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                bm.Save(ms, format);
+                bm.Save(ms, format.Equals(ImageFormat.Jpeg) ? format : ImageFormat.Png);
                 return iTextSharp.text.Image.GetInstance(ms.ToArray());
             }
         }
