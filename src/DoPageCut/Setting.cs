@@ -624,7 +624,8 @@ namespace DoPageCut
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.tabControl);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
+            // No .resx ships with the sources (the resource lookup throws): the default icon stays.
+            // this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Setting";

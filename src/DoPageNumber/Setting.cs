@@ -155,12 +155,12 @@ namespace DoPageNumber
     }
 
     /// <summary>
-    /// Reads Setting.xml beside the executable; the element paths must match those written in
+    /// Reads Conversion.xml beside the executable; the element paths must match those written in
     /// SaveSettings.
     /// </summary>
     private void LoadSettings()
     {
-      string str = Application.StartupPath + "\\Setting.xml";
+      string str = Application.StartupPath + "\\Conversion.xml";
       try
       {
         XmlDocument xmlDocument = new XmlDocument();
@@ -190,7 +190,7 @@ namespace DoPageNumber
     private bool SaveSettings()
     {
       bool flag = false;
-      string path = Application.StartupPath + "\\Setting.xml";
+      string path = Application.StartupPath + "\\Conversion.xml";
       try
       {
         XmlDocument xmlDocument = new XmlDocument();
@@ -514,7 +514,8 @@ namespace DoPageNumber
       this.Controls.Add((Control) this.btnOk);
       this.Controls.Add((Control) this.tabControl1);
       this.FormBorderStyle = FormBorderStyle.FixedSingle;
-      this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
+      // No .resx ships with the sources (the resource lookup throws): the default icon stays.
+      // this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
       this.MaximizeBox = false;
       this.MinimizeBox = false;
       this.Name = "Setting";

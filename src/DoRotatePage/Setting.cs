@@ -193,20 +193,20 @@ namespace DoRotatePage
                 xmldoc.Load(strPathFile);
 
                 //模式
-                Enum.Parse(typeof(PageSizeType), xmldoc.SelectSingleNode("PageSizeTypeSet").InnerText);
+                Enum.Parse(typeof(PageSizeType), xmldoc.SelectSingleNode("//PageSizeTypeSet").InnerText);
 
                 //字体
-                cboFont.Text = xmldoc.SelectSingleNode("FontSet").InnerText;
+                cboFont.Text = xmldoc.SelectSingleNode("//FontSet").InnerText;
                 //内容
-                txtWatermarkText.Text = xmldoc.SelectSingleNode("WatermarkTextSet").InnerText;
+                txtWatermarkText.Text = xmldoc.SelectSingleNode("//WatermarkTextSet").InnerText;
                 //字体大小
-                txtWatermarkSize.Text = xmldoc.SelectSingleNode("WatermarkSizeSet").InnerText;
+                txtWatermarkSize.Text = xmldoc.SelectSingleNode("//WatermarkSizeSet").InnerText;
                 //字体角度
-                txtWatermarkAngle.Text = xmldoc.SelectSingleNode("WatermarkAngleSet").InnerText;
+                txtWatermarkAngle.Text = xmldoc.SelectSingleNode("//WatermarkAngleSet").InnerText;
                 //字体透明度
-                txtWatermarkOpaque.Text = xmldoc.SelectSingleNode("WatermarkOpaqueSet").InnerText;
+                txtWatermarkOpaque.Text = xmldoc.SelectSingleNode("//WatermarkOpaqueSet").InnerText;
                 //颜色设置
-                colorLabelW.SelectedColor = Color.FromArgb(Convert.ToInt32(xmldoc.SelectSingleNode("WatermarkColorSet").InnerText));
+                colorLabelW.SelectedColor = Color.FromArgb(Convert.ToInt32(xmldoc.SelectSingleNode("//WatermarkColorSet").InnerText));
             }
             catch
             {
@@ -228,13 +228,13 @@ namespace DoRotatePage
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.XmlResolver = null;
                 xmldoc.Load(strPathFile);
-                xmldoc.SelectSingleNode("PageSizeTypeSet").InnerText = pageSizeType.ToString();
-                xmldoc.SelectSingleNode("FontSet").InnerText = cboFont.Text;
-                xmldoc.SelectSingleNode("WatermarkTextSet").InnerText = txtWatermarkText.Text;
-                xmldoc.SelectSingleNode("WatermarkSizeSet").InnerText = txtWatermarkSize.Text;
-                xmldoc.SelectSingleNode("WatermarkAngleSet").InnerText = txtWatermarkAngle.Text;
-                xmldoc.SelectSingleNode("WatermarkOpaqueSet").InnerText = txtWatermarkOpaque.Text;
-                xmldoc.SelectSingleNode("WatermarkColorSet").InnerText = colorLabelW.SelectedColor.ToArgb().ToString();
+                xmldoc.SelectSingleNode("//PageSizeTypeSet").InnerText = pageSizeType.ToString();
+                xmldoc.SelectSingleNode("//FontSet").InnerText = cboFont.Text;
+                xmldoc.SelectSingleNode("//WatermarkTextSet").InnerText = txtWatermarkText.Text;
+                xmldoc.SelectSingleNode("//WatermarkSizeSet").InnerText = txtWatermarkSize.Text;
+                xmldoc.SelectSingleNode("//WatermarkAngleSet").InnerText = txtWatermarkAngle.Text;
+                xmldoc.SelectSingleNode("//WatermarkOpaqueSet").InnerText = txtWatermarkOpaque.Text;
+                xmldoc.SelectSingleNode("//WatermarkColorSet").InnerText = colorLabelW.SelectedColor.ToArgb().ToString();
                 xmldoc.Save(strPathFile);
                 b = true;
             }

@@ -161,7 +161,7 @@ namespace DoSplitPDF
 
         private void LoadSetting()
         {
-            string filename = Application.StartupPath + "\\Setting.xml";
+            string filename = Application.StartupPath + "\\WaterMarkConfig.xml";
             try
             {
                 XmlDocument xmlDocument = new XmlDocument();
@@ -186,12 +186,12 @@ namespace DoSplitPDF
 
         /// <summary>
         /// Returns true only when every node was found and the file was written; it cannot create
-        /// Setting.xml or any missing node. Passwords are never written to the file.
+        /// WaterMarkConfig.xml or any missing node. Passwords are never written to the file.
         /// </summary>
         private bool SaveSetting()
         {
             bool flag = false;
-            string filename = Application.StartupPath + "\\Setting.xml";
+            string filename = Application.StartupPath + "\\WaterMarkConfig.xml";
             try
             {
                 XmlDocument xmlDocument = new XmlDocument();

@@ -14,13 +14,18 @@ namespace TorvaNix.Tests
     {
         /// <summary>
         /// The program reads its settings files beside its exe (Application.StartupPath); under the test
-        /// host that is the host's folder, so the shipped files are laid there anew for each test class.
+        /// host that is the host's folder, so the shipped files (and their subfolders) are laid there anew for each test class.
         /// </summary>
         public static void LaySettingsFiles()
         {
             string bin = System.IO.Path.GetDirectoryName(new Uri(typeof(UI).Assembly.CodeBase).LocalPath);
-            foreach (string file in System.IO.Directory.GetFiles(bin, "*.xml").Where(f => !f.EndsWith(".Tests.xml")))
-                System.IO.File.Copy(file, System.IO.Path.Combine(Application.StartupPath, System.IO.Path.GetFileName(file)), true);
+            foreach (string file in System.IO.Directory.GetFiles(bin, "*.*", System.IO.SearchOption.AllDirectories)
+                .Where(f => (f.EndsWith(".xml") || f.EndsWith(".ime")) && !f.EndsWith(".Tests.xml")))
+            {
+                string laid = System.IO.Path.Combine(Application.StartupPath, file.Substring(bin.Length + 1));
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(laid));
+                System.IO.File.Copy(file, laid, true);
+            }
         }
 
         public static List<string> Run(Action action)
