@@ -74,7 +74,10 @@ namespace TorvaNix.Tests
         public void OkWorksWhereTheFileNameIsHidden(Type type)
         {
             using (MainForm form = new MainForm())
+            {
+                form.btnImageToPDF_Click(null, null);
                 PressOk(Open(type, form), form);
+            }
         }
     }
 }
