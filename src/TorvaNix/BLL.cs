@@ -41,7 +41,7 @@ namespace TorvaNix
         /// Like msgTryEnd, this is a prefix that expects the ID to follow.
         /// </summary>
         public static string msgTry = "Trial Times Left ! Please contact TelriBex! Your Mobile ID is ";
-        public static string msgUpdate = "You are already using the latest version !";
+        public static string msgUpdate = "A newer version is available. Open the download page?";
         public static string col_Input_Text = "Input File";
         public static string col_Output_Text = "Output File";
         public static string col_Split_Text = "Split From";

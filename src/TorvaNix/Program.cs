@@ -11,6 +11,9 @@ namespace TorvaNix
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // a copy the update check revoked (SoftUpdate's mark) runs no tool
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(BLL.strRegistry))
+                BLL.isInvalid = key != null && key.GetValue("isInvalid") != null;
             Application.Run(new MainForm());
         }
     }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using Microsoft.Win32;
 using System.Windows.Forms;
+using System.Configuration;
 
 namespace TorvaNix
 {
@@ -19,6 +20,10 @@ namespace TorvaNix
             SoftName = softName;
         }
 
+        /// <summary>
+        /// The version XML's address: appSettings "UpdateUrl" of the exe's config, else the name in the code.
+        /// </summary>
+        public static string UpdateUrl = ConfigurationManager.AppSettings["UpdateUrl"] ?? "http://updates.example/Do.VersonNumber.xml";
         private string _upFile;
         private string _loadFile;
         private string _newVerson;
@@ -94,7 +99,7 @@ namespace TorvaNix
             {
                 WebClient client = new WebClient();
                 //取得網站上的xml檔
-                Stream stream = client.OpenRead("http://updates.example/Do.VersonNumber.xml");
+                Stream stream = client.OpenRead(UpdateUrl);
                 //讀取出來
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
@@ -117,6 +122,8 @@ namespace TorvaNix
                     RegistryKey rskey = Registry.CurrentUser.CreateSubKey(BLL.strRegistry);
                     rskey.SetValue("isInvalid", "isInvalid");
                 }
+                //the file Update downloads: Update/File, relative to the XML's address
+                _upFile = new Uri(new Uri(UpdateUrl), doc.SelectSingleNode("Update/File").InnerText).AbsoluteUri;
             }
             catch (System.Exception)
             {

@@ -15,6 +15,7 @@ namespace TorvaNix
         /// the check throws.
         /// </summary>
         private bool m_NewVer = false;
+        private SoftUpdate su;
 
         public UpdateVer()
         {
@@ -25,12 +26,12 @@ namespace TorvaNix
 
         private void UpdateVer_Load(object sender, EventArgs e)
         {
-            
+            backgroundWorker1.RunWorkerAsync();
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            
+            Close();
         }
 
         /// <summary>
@@ -38,7 +39,7 @@ namespace TorvaNix
         /// </summary>
         private void DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            SoftUpdate su = new SoftUpdate(Application.ExecutablePath, "http://update.example/FileMC/uploadFile/update/setup-pgetpptv9.1.0.454.txt");
+            su = new SoftUpdate(Application.ExecutablePath, "http://update.example/FileMC/uploadFile/update/setup-pgetpptv9.1.0.454.txt");
             // Any failure during the check is swallowed, and the dialog then reports the version
             // as current.
             try
@@ -73,7 +74,8 @@ namespace TorvaNix
        
         private void button2_Click(object sender, EventArgs e)
         {
-
+            if (su != null)
+                su.Update();
         }
 
         /// <summary> 
@@ -126,6 +128,7 @@ namespace TorvaNix
             // 
             // backgroundWorker1
             // 
+            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWork);
             this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
             // 
             // button2
