@@ -36,9 +36,9 @@ namespace DoPDFToPPT
             LoadFileFormatFromDetaiFormat(new Excel2003FileFormatDetail());
             LoadFileFormatFromDetaiFormat(new GifFileFormatDetail());
             LoadFileFormatFromDetaiFormat(new HtmlFileFormatDetail());
-            LoadFileFormatFromDetaiFormat(new GForm2());
-            LoadFileFormatFromDetaiFormat(new GForm3());
-            LoadFileFormatFromDetaiFormat(new GForm4());
+            LoadFileFormatFromDetaiFormat(new JpgFileFormatDetail());
+            LoadFileFormatFromDetaiFormat(new PngFileFormatDetail());
+            LoadFileFormatFromDetaiFormat(new GForm6());
             LoadFileFormatFromDetaiFormat(new PPT2003FileFormatDetail());
             LoadFileFormatFromDetaiFormat(new PdfFileFormatDetail());
             LoadFileFormatFromDetaiFormat(new RtfFileFormatDetail());
@@ -118,9 +118,9 @@ namespace DoPDFToPPT
                 fileFormatDetails.Add(FileFormat.Excel2003, new Excel2003FileFormatDetail());
                 fileFormatDetails.Add(FileFormat.GIF, new GifFileFormatDetail());
                 fileFormatDetails.Add(FileFormat.Html, new HtmlFileFormatDetail());
-                fileFormatDetails.Add(FileFormat.JPG, new GForm2());
-                fileFormatDetails.Add(FileFormat.PNG, new GForm3());
-                fileFormatDetails.Add(FileFormat.PPT, new GForm4());
+                fileFormatDetails.Add(FileFormat.JPG, new JpgFileFormatDetail());
+                fileFormatDetails.Add(FileFormat.PNG, new PngFileFormatDetail());
+                fileFormatDetails.Add(FileFormat.PPT, new GForm6());
                 fileFormatDetails.Add(FileFormat.PPT2003, new PPT2003FileFormatDetail());
                 fileFormatDetails.Add(FileFormat.Pdf, new PdfFileFormatDetail());
                 fileFormatDetails.Add(FileFormat.RTF, new PdfEditor.BLL.RtfFileFormatDetail());

@@ -12,7 +12,7 @@ namespace DoPDFToPPT
         public override string Filter { get { return "PowerPoint Files(*.pptx)|*.pptx"; } }
         public override string ConverterPluginInfo { get { return "Ppt documents iterator"; } }
         public override string StandardExtension { get { return ".pptx"; } }
-        public override string ButtonText { get { return BLL.CommonLanguages.ToPPTButtonText; } }
+        public override string ButtonText { get { return global::BLL.CommonLanguages.ToPPTButtonText; } }
         public override void SetConvertConfig(ConvertConfig config, DocObjectClass indocObjectClass, DocObjectClass docObjectClass, PDFConverter converterCore)
         {
         }

@@ -44,7 +44,7 @@ namespace PdfEditor.BLL
         {
             get
             {
-                return "jpg";
+                return ".jpg";
             }
         }
 

@@ -40,7 +40,7 @@ namespace PdfEditor.BLL
         {
             get
             {
-                return "docx";
+                return ".docx";
             }
         }
 
