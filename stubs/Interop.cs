@@ -256,6 +256,7 @@ namespace nsWSPDF.nsPdfConverter.Interop
                 using (Graphics graphics = Graphics.FromImage(bitmap))
                 using (Font font = new Font(FontFamily.GenericSansSerif, 10))
                 {
+                    bitmap.SetResolution(72, 72);
                     graphics.Clear(Color.White);
                     graphics.DrawString(texts[i].Value, font, Brushes.Black, new RectangleF(36, 36, bitmap.Width - 72, bitmap.Height - 72));
                     bitmap.Save(Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path) + "_" + texts[i].Key + Path.GetExtension(path)), format);

@@ -12,22 +12,22 @@ namespace TorvaNix
 
         public void btnPDFToWord_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPDFToWord.BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPDFToWord.BLL), Setting = () => new Setting(this), Run = RunPDFToWord, Extension = ".docx" });
         }
 
         public void btnPDFToExcel_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoPDFToExcel.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoPDFToExcel.Setting(this), Run = RunPDFToExcel, Extension = ".xlsx" });
         }
 
         public void btnPDFToImage_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPDFToImage.BLL), Setting = () => new DoPDFToImage.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPDFToImage.BLL), Setting = () => new DoPDFToImage.Setting(this), Run = RunPDFToImage, Extension = ".jpg" });
         }
 
         public void btnPDFToText_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new Setting(this), Run = RunPDFToText, Extension = ".txt" });
         }
 
         public void btnAddWatermark_Click(object sender, EventArgs e)
@@ -112,7 +112,7 @@ namespace TorvaNix
 
         public void btnPDFToPPT_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPDFToPPT.BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPDFToPPT.BLL), Setting = () => new Setting(this), Run = RunPDFToPPT, Extension = ".pptx" });
         }
 
         public void btnPPTToPDF_Click(object sender, EventArgs e)
