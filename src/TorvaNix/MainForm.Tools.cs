@@ -32,7 +32,7 @@ namespace TorvaNix
 
         public void btnAddWatermark_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new Setting(this), Run = RunAddWatermark });
         }
 
         public void btnDeleteText_Click(object sender, EventArgs e)
@@ -47,7 +47,7 @@ namespace TorvaNix
 
         public void btnStitchPage_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPagesMerger.BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPagesMerger.BLL), Setting = () => new Setting(this), Run = RunStitchPage });
         }
 
         public void btnMergePDF_Click(object sender, EventArgs e)
@@ -82,12 +82,12 @@ namespace TorvaNix
 
         public void btnEncryption_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(SyriRex.BLL), Setting = () => new SyriRex.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(SyriRex.BLL), Setting = () => new SyriRex.Setting(this), Run = RunEncryption });
         }
 
         public void btnRemoveRestriction_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoPasswordRemover.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(BLL), Setting = () => new DoPasswordRemover.Setting(this), Run = RunRemoveRestriction });
         }
 
         public void btnImageToPDF_Click(object sender, EventArgs e)
@@ -97,17 +97,17 @@ namespace TorvaNix
 
         public void btnLinkDelete_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoLinkDelete.BLL), Setting = () => new Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoLinkDelete.BLL), Setting = () => new Setting(this), Run = RunLinkDelete });
         }
 
         public void btnPageCut_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPageCut.BLL), Setting = () => new DoPageCut.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPageCut.BLL), Setting = () => new DoPageCut.Setting(this), Run = RunPageCut });
         }
 
         public void btnPageNumber_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPageNumber.BLL), Setting = () => new DoPageNumber.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPageNumber.BLL), Setting = () => new DoPageNumber.Setting(this), Run = RunPageNumber });
         }
 
         public void btnPDFToPPT_Click(object sender, EventArgs e)
