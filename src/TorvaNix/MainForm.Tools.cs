@@ -37,12 +37,12 @@ namespace TorvaNix
 
         public void btnDeleteText_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPDFTextDelete.BLL), Setting = () => new DoPDFTextDelete.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPDFTextDelete.BLL), Setting = () => new DoPDFTextDelete.Setting(this), Run = RunDeleteText });
         }
 
         public void btnReplaceText_Click(object sender, EventArgs e)
         {
-            OpenTool(new Tool { Texts = typeof(DoPDFTextReplace.BLL), Setting = () => new DoPDFTextDelete.Setting(this) });
+            OpenTool(new Tool { Texts = typeof(DoPDFTextReplace.BLL), Setting = () => new DoPDFTextDelete.Setting(this), Run = RunReplaceText });
         }
 
         public void btnStitchPage_Click(object sender, EventArgs e)
