@@ -96,12 +96,12 @@ namespace TorvaNix
             RefreshOutputs();
         }
 
-        /// <summary>The Output cell of each row: the output folder and the input's name with the tool's extension.</summary>
+        /// <summary>The Output cell of each row: the output folder and the input's name (the first row's when all rows go into one file) with the tool's extension.</summary>
         internal void RefreshOutputs()
         {
             if (tool == null) return;
             foreach (DataGridViewRow row in grid.Rows)
-                row.Cells[1].Value = Path.Combine(outputFolder ?? "", Path.GetFileNameWithoutExtension(Convert.ToString(row.Cells[0].Value)) + tool.Extension);
+                row.Cells[1].Value = Path.Combine(outputFolder ?? "", Path.GetFileNameWithoutExtension(Convert.ToString((tool.AllRows ? grid.Rows[0] : row).Cells[0].Value)) + tool.Extension);
         }
 
         /// <summary>Called by the image dialog when the mode (one PDF an image, or all in one) may have changed.</summary>
@@ -109,9 +109,6 @@ namespace TorvaNix
         {
             tool.AllRows = HowTO1 == ToMode.NTo1;
             RefreshOutputs();
-            if (tool.AllRows)
-                foreach (DataGridViewRow row in grid.Rows)
-                    row.Cells[1].Value = grid.Rows[0].Cells[1].Value;
         }
 
         public void btnAdd_Click(object sender, EventArgs e)
