@@ -47,7 +47,7 @@ namespace TorvaNix
         public string  SoftName
         {
             get { return _softName; }
-            set { _softName = value; }
+            set { _softName = value; _upFile = value; }
         }
         /// <summary>
         /// 下載完成
@@ -122,8 +122,6 @@ namespace TorvaNix
                     RegistryKey rskey = Registry.CurrentUser.CreateSubKey(BLL.strRegistry);
                     rskey.SetValue("isInvalid", "isInvalid");
                 }
-                //the file Update downloads: Update/File, relative to the XML's address
-                _upFile = new Uri(new Uri(UpdateUrl), doc.SelectSingleNode("Update/File").InnerText).AbsoluteUri;
             }
             catch (System.Exception)
             {

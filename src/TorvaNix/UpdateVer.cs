@@ -17,6 +17,11 @@ namespace TorvaNix
         private bool m_NewVer = false;
         private SoftUpdate su;
 
+        /// <summary>
+        /// The file the Update button downloads: appSettings "UpdateFile" of the exe's config, else the name in the code.
+        /// </summary>
+        public static string UpdateFile = System.Configuration.ConfigurationManager.AppSettings["UpdateFile"] ?? "http://update.example/FileMC/uploadFile/update/setup-pgetpptv9.1.0.454.txt";
+
         public UpdateVer()
         {
             InitializeComponent();
@@ -39,7 +44,7 @@ namespace TorvaNix
         /// </summary>
         private void DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            su = new SoftUpdate(Application.ExecutablePath, "http://update.example/FileMC/uploadFile/update/setup-pgetpptv9.1.0.454.txt");
+            su = new SoftUpdate(Application.ExecutablePath, UpdateFile);
             // Any failure during the check is swallowed, and the dialog then reports the version
             // as current.
             try

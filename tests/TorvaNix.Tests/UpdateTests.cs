@@ -19,6 +19,8 @@ namespace TorvaNix.Tests
     {
         private readonly HttpListener server = new HttpListener();
         private readonly string url = SoftUpdate.UpdateUrl;
+        private readonly string file = UpdateVer.UpdateFile;
+        private const string FilePath = "/FileMC/uploadFile/update/setup-pgetpptv9.1.0.454.txt";
         private string xml;
         private readonly List<string> asked = new List<string>();
 
@@ -32,11 +34,13 @@ namespace TorvaNix.Tests
             server.Start();
             new Thread(Serve) { IsBackground = true }.Start();
             SoftUpdate.UpdateUrl = "http://127.0.0.1:" + port + "/Do.VersonNumber.xml";
+            UpdateVer.UpdateFile = "http://127.0.0.1:" + port + FilePath;
         }
 
         public void Dispose()
         {
             SoftUpdate.UpdateUrl = url;
+            UpdateVer.UpdateFile = file;
             server.Close();
         }
 
@@ -49,7 +53,7 @@ namespace TorvaNix.Tests
                     HttpListenerContext context = server.GetContext();
                     lock (asked) asked.Add(context.Request.Url.AbsolutePath);
                     byte[] body = System.Text.Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath == "/Do.VersonNumber.xml" ? xml : "the newer version");
-                    context.Response.StatusCode = context.Request.Url.AbsolutePath == "/Do.VersonNumber.xml" || context.Request.Url.AbsolutePath == "/TorvaNix-9.txt" ? 200 : 404;
+                    context.Response.StatusCode = context.Request.Url.AbsolutePath == "/Do.VersonNumber.xml" || context.Request.Url.AbsolutePath == FilePath ? 200 : 404;
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 }
@@ -59,7 +63,7 @@ namespace TorvaNix.Tests
 
         private void Lay(string version, string invalid)
         {
-            xml = "<?xml version=\"1.0\"?><Update><Version>" + version + "</Version><Invalid>" + invalid + "</Invalid><File>TorvaNix-9.txt</File></Update>";
+            xml = "<?xml version=\"1.0\"?><Update><Version>" + version + "</Version><Invalid>" + invalid + "</Invalid></Update>";
         }
 
         /// <summary>Shows the dialog and waits (closing its message boxes) until its check has ended; returns the boxes' texts.</summary>
@@ -97,6 +101,7 @@ namespace TorvaNix.Tests
                     List<string> boxes = Check(dialog, () => { Click(dialog, "Update"); Click(dialog, "OK"); });
                     Assert.Contains(boxes, b => b.Contains(BLL.msgUpdate));
                     Assert.Equal("the newer version", File.ReadAllText(local));
+                    Assert.Contains(FilePath, asked);
                     Assert.False(dialog.Visible);
                 }
             }
