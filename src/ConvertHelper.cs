@@ -49,7 +49,7 @@ internal class ConvertHelper
         {
             // Parses with the current culture first, then retries with en-US, so "1.5" still
             // parses where the comma is the decimal separator.
-            result = float.Parse(text);
+            result = float.Parse(text, System.Globalization.NumberStyles.Float);
         }
         catch
         {

@@ -56,8 +56,8 @@ namespace TorvaNix
         }
 
         /// <summary>
-        /// Always queries Sheet1 whatever the sheet argument holds; that argument only names the
-        /// filled table. Failures are caught and reported through errMsg with a null result.
+        /// Queries the sheet the argument names and fills a table of that name. Failures are caught
+        /// and reported through errMsg with a null result.
         /// </summary>
         public static DataSet LoadDataFromExcel(string filePath, out string errMsg, string sheet = "Sheet1")
         {
@@ -66,18 +66,18 @@ namespace TorvaNix
             {
                 //获取连接字符串
                 string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";Extended Properties='Excel 8.0;HDR=YES;IMEX=1'";
-                // The connection is not in a using block, so an exception after Open leaves it
-                // open until collected.
-                OleDbConnection objCon = new OleDbConnection(strCon);
-                //打开连接
-                objCon.Open();
-                //构造查询语句
-                string sql = string.Format("SELECT * FROM  [{0}$]", "Sheet1");
-                OleDbDataAdapter da = new OleDbDataAdapter(sql, objCon);
-                DataSet ds = new DataSet();
-                da.Fill(ds, sheet);
-                objCon.Close();
-                return ds;
+                using (OleDbConnection objCon = new OleDbConnection(strCon))
+                {
+                    //打开连接
+                    objCon.Open();
+                    //构造查询语句
+                    string sql = string.Format("SELECT * FROM  [{0}$]", sheet);
+                    OleDbDataAdapter da = new OleDbDataAdapter(sql, objCon);
+                    DataSet ds = new DataSet();
+                    da.Fill(ds, sheet);
+                    objCon.Close();
+                    return ds;
+                }
             }
             catch (Exception ex)
             {
@@ -122,6 +122,7 @@ namespace TorvaNix
                     }
                     for (int i = 0; i < dgv.Rows.Count; i++)
                     {
+                        if (dgv.Rows[i].IsNewRow) continue;
                         string sql_i = "";
                         object[] values = new object[dgv.Columns.Count];
                         for (int j = 0; j < dgv.Columns.Count; j++)

@@ -61,12 +61,12 @@ namespace TorvaNix
             {
                 mainForm.IsAddPassword = true;
                 int copyType = 0;
-                if (checkBox_2 .Checked) copyType = 2052;
-                if (checkBox_3.Checked) copyType = copyType | 16;
-                if (checkBox_1.Checked) copyType = copyType | 8;
+                if (checkBox_2 .Checked || radioButton_0.Checked) copyType = 2052;
+                if (checkBox_3.Checked || radioButton_0.Checked) copyType = copyType | 32;
+                if (checkBox_1.Checked || radioButton_0.Checked) copyType = copyType | 16;
                 mainForm.iPass = copyType;
                 mainForm.OwnerPass = textBox_5.Text;
-                mainForm.UserPass = textBox_4.Text;
+                mainForm.UserPass = radioButton_0.Checked ? textBox_4.Text : null;
             }
             else
             {
@@ -117,7 +117,7 @@ namespace TorvaNix
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(xmlFile);
-                System.Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Setting/PageSize").InnerText);
+                pageSizeType = (PageSizeType)System.Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Setting/PageSize").InnerText);
                 comboBox_0.Text = doc.SelectSingleNode("Setting/Watermark_Font").InnerText;
                 textBox_3.Text = doc.SelectSingleNode("Setting/Watermark_Str").InnerText;
                 textBox_2.Text = doc.SelectSingleNode("Setting/Watermark_Angle").InnerText;
@@ -171,8 +171,8 @@ namespace TorvaNix
 
         private void init_EncodeSetting()
         {
-            this.groupBox_2.Enabled = radioButton_0.Checked;
-            this.groupBox_1.Enabled = radioButton_1.Checked;
+            this.groupBox_2.Enabled = radioButton_0.Checked && checkBox_4.Checked;
+            this.groupBox_1.Enabled = radioButton_1.Checked && checkBox_4.Checked;
         }
 
 
@@ -204,7 +204,7 @@ namespace TorvaNix
         internal TextBox textBox_3;
         internal CheckBox checkBox_0;
         internal TabPage tabPage_1;
-        private RadioButton radioButton_0;
+        internal RadioButton radioButton_0;
         private RadioButton radioButton_1;
         private GroupBox groupBox_1;
         internal CheckBox checkBox_1;

@@ -73,16 +73,17 @@ namespace TorvaNix
             try
             {
                 if (!_blExi) return;
-                WebClient client = new WebClient();
-                string strLocFile = "";
-                string extension = _upFile.Substring(_upFile.LastIndexOf("."));
-                if (_loadFile.IndexOf("\\") == -1)
-                    strLocFile = @".\" + Path.GetFileNameWithoutExtension(_loadFile) + extension;
-                else
-                    strLocFile = Path.GetDirectoryName(_loadFile) + @"\" + Path.GetFileNameWithoutExtension(_loadFile) + extension;
+                using (WebClient client = new WebClient())
+                {
+                    string strLocFile = "";
+                    string extension = _upFile.Substring(_upFile.LastIndexOf("."));
+                    if (_loadFile.IndexOf("\\") == -1)
+                        strLocFile = @".\" + Path.GetFileNameWithoutExtension(_loadFile) + extension;
+                    else
+                        strLocFile = Path.GetDirectoryName(_loadFile) + @"\" + Path.GetFileNameWithoutExtension(_loadFile) + extension;
 
-                client.DownloadFile(_upFile, strLocFile);
-                client.Dispose();
+                    client.DownloadFile(_upFile, strLocFile);
+                }
                 //完成后生出一個自訂事件
                 FireEvent();
             }
@@ -104,6 +105,8 @@ namespace TorvaNix
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(stream);
+                stream.Close();
+                client.Dispose();
 
                 _newVerson = doc.SelectSingleNode(BLL.strNewVerson).InnerText;
                 Version newVersion = new Version(_newVerson);

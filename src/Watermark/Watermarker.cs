@@ -176,8 +176,8 @@ namespace Watermark
         /// <param name="filename">水印文件名</param>
         public void DrawImage(string filename)
         {
-            Image watermarkImage = Image.FromFile(filename);
-            this.DrawImage(watermarkImage);
+            using (Image watermarkImage = Image.FromFile(filename))
+                this.DrawImage(watermarkImage);
         }
 
         /// <summary>
@@ -199,6 +199,8 @@ namespace Watermark
 
             // The margin and scale are applied before rotation. A 90 or 270 degree RotateFlip
             // swaps width and height, and the placement below uses the size after rotating.
+            if (this.watermarkImage != null)
+                this.watermarkImage.Dispose();
             this.watermarkImage = this.PresetWatermarkAttributes(watermark);
             this.watermarkImage.RotateFlip(this.rotateFlip);
 
@@ -226,6 +228,7 @@ namespace Watermark
             {
                 graphics.DrawImage(this.watermarkImage, destRectangle, 0, 0, this.watermarkImage.Width, this.watermarkImage.Height, GraphicsUnit.Pixel, imageAttributes);
             }
+            imageAttributes.Dispose();
         }
 
         /// <summary>
@@ -234,8 +237,8 @@ namespace Watermark
         /// <param name="text">文字内容</param>
         public void DrawText(string text)
         {
-            Image image = this.CreateTextWatermark(text);
-            this.DrawImage(image);
+            using (Image image = this.CreateTextWatermark(text))
+                this.DrawImage(image);
         }
 
         #region 私有方法
@@ -275,6 +278,7 @@ namespace Watermark
             {
                 graphics.DrawString(text, this.font, brush, 0, 0);
             }
+            brush.Dispose();
 
             return bitmap;
         }
@@ -286,10 +290,10 @@ namespace Watermark
         /// <returns>已经设定好边距或图片进行水平或垂直伸缩的新水印图片</returns>
         private Image PresetWatermarkAttributes(Image image)
         {
-            // The image is returned unchanged only when all four margins are 0 and the scale is
-            // exactly 1, and in that case the caller's own image gets rotated.
+            // A copy of the image is returned unchanged only when all four margins are 0 and the
+            // scale is exactly 1, so the caller's own image is never rotated.
             if (this.margin.All == 0 && this.scaleRatio == 1.0F)
-                return image;
+                return (Image)image.Clone();
 
             // Scale is rounded to whole pixels. For example, 200 x 0.33 = 66.
             int watermarkWidth = Convert.ToInt32(image.Width * this.scaleRatio);

@@ -161,6 +161,7 @@ namespace TorvaNix.Tests
                 setting.checkBox_0.Checked = setting.checkBox_4.Checked = true;
                 setting.textBox_3.Text = "DRAFT";
                 setting.textBox_5.Text = "owner";
+                setting.radioButton_0.Checked = true;
                 setting.textBox_4.Text = "user";
                 form.KeepWatermark(setting);
                 setting.btnOk_Click(null, null);

@@ -25,6 +25,7 @@ namespace TorvaNix.Tests
                     Assert.True(setting.textBox_3.Enabled);
                     setting.textBox_3.Text = "CONFIDENTIAL";
                     setting.checkBox_4.Checked = true;
+                    Assert.True(setting.textBox_5.Enabled);
                     setting.textBox_5.Text = "owner";
                     setting.textBox_4.Text = "user";
                     setting.checkBox_2.Checked = true;
@@ -34,7 +35,8 @@ namespace TorvaNix.Tests
                     Assert.True(form.IsAddPassword);
                     Assert.Equal(2052, form.iPass);
                     Assert.Equal("owner", form.OwnerPass);
-                    Assert.Equal("user", form.UserPass);
+                    // The permissions mode (40-bit) is chosen: the user password does not count.
+                    Assert.Null(form.UserPass);
                     Assert.NotNull(form.fontChinese);
                 }
                 XmlDocument doc = new XmlDocument();
