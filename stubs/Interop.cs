@@ -45,7 +45,10 @@ namespace nsWSPDF.nsPdfConverter.Interop
 
         public DocObjectClass.Info Attrib(int id) { return new DocObjectClass.Info { FileType = id, FileVersion = "1.0", Name = names[id] }; }
 
-        public DocObjectClass this[int id] { get { return new DocObjectClass(); } }
+        private readonly Dictionary<int, DocObjectClass> documents = new Dictionary<int, DocObjectClass>();
+
+        /// <summary>The plug-in's document, the same one each time it is asked for, as the converter made from it stays.</summary>
+        public DocObjectClass this[int id] { get { if (!documents.ContainsKey(id)) documents[id] = new DocObjectClass(); return documents[id]; } }
 
         public void Convert(DocObjectClass src, DocObjectClass dest, out OperationCtrlClass converter)
         {

@@ -132,14 +132,14 @@ namespace DoExcelToPDF
 
                     // Print is assigned rather than OR-ed, so it must stay the first step; copy
                     // and modify add bits on top. For example, print plus copy gives 2052 | 0x10 =
-                    // 2068, and no boxes give 0.
-                    if (chkAllowPrint.Checked)
+                    // 2068, and no boxes give 0. With the user password chosen, every right is given.
+                    if (chkAllowPrint.Checked || rdoUserPass.Checked)
                         i = 2052;
 
-                    if (chkAllowCopy.Checked)
+                    if (chkAllowCopy.Checked || rdoUserPass.Checked)
                         i = i | 0X10;
 
-                    if (chkAllowModify.Checked)
+                    if (chkAllowModify.Checked || rdoUserPass.Checked)
                         i = i | 0X08;
 
 
@@ -148,9 +148,9 @@ namespace DoExcelToPDF
                     mainForm.iPass = i;
 
                     mainForm.OwnerPass = txtOwnerPass.Text;
-                    // Both passwords are passed on as typed. Only the emptiness check on the owner
-                    // password trims them.
-                    mainForm.UserPass = txtUserPass.Text;
+                    // Both passwords are passed on as typed, the user password only when it is the
+                    // chosen mode. Only the emptiness check on the owner password trims them.
+                    mainForm.UserPass = rdoUserPass.Checked ? txtUserPass.Text : null;
                 }
                 else
                 {
@@ -192,8 +192,8 @@ namespace DoExcelToPDF
 
         }
         /// <summary>
-        /// Only the owner password and the two radios follow the checkbox. The two group boxes
-        /// follow whichever radio is selected.
+        /// The owner password and the two radios follow the checkbox. The two group boxes
+        /// follow whichever radio is selected, while the checkbox is ticked.
         /// </summary>
         public void Password_Enabled()
         {
@@ -244,7 +244,7 @@ namespace DoExcelToPDF
 
                 
 
-                PageSizeType pageSizeType_temp = (PageSizeType)Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Setting/DefaultSize").InnerText);
+                pageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Setting/DefaultSize").InnerText);
 
 
            
@@ -356,8 +356,8 @@ namespace DoExcelToPDF
         /// </summary>
         private void Checked()
         {
-            this.groupBoxUserPass.Enabled = rdoUserPass.Checked;
-            this.groupBoxPermissions.Enabled = rdoPermissions.Checked;
+            this.groupBoxUserPass.Enabled = rdoUserPass.Checked && chkAddPassword.Checked;
+            this.groupBoxPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;
         }
         #endregion
 

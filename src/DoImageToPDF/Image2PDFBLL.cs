@@ -27,11 +27,11 @@ namespace DoImageToPDF
                 Aspose.Pdf.Generator.Pdf pdf1 = new Aspose.Pdf.Generator.Pdf();
                 Aspose.Pdf.Generator.Section section1 = pdf1.Sections.Add();
                 Aspose.Pdf.Generator.Image image1 = new Aspose.Pdf.Generator.Image(section1);
+                image1.ImageInfo.File = inputFiles[0];
+                image1.ImageInfo.ImageFileType = Aspose.Pdf.Generator.ImageFileType.Jpeg;
                 pdf1.PageSetup.PageHeight = image1.ImageHeight;
                 pdf1.PageSetup.PageWidth = image1.ImageWidth;
                 section1.Paragraphs.Add(image1);
-                image1.ImageInfo.File = inputFiles[0];
-                image1.ImageInfo.ImageFileType = Aspose.Pdf.Generator.ImageFileType.Jpeg;
                 pdf1.Save(outputFile);
                 return true;
             }
@@ -46,16 +46,20 @@ namespace DoImageToPDF
             {
                 // PhysicalDimension is tried first. If loading fails, the code falls back to the
                 // Bitmap pixel size.
-                System.Drawing.Image image = System.Drawing.Image.FromFile(path);
-                imageSizeWidth = image.PhysicalDimension.Width;
-                imageSizeHeight = image.PhysicalDimension.Height;
+                using (System.Drawing.Image image = System.Drawing.Image.FromFile(path))
+                {
+                    imageSizeWidth = image.PhysicalDimension.Width;
+                    imageSizeHeight = image.PhysicalDimension.Height;
+                }
             }
             catch (Exception)
             {
                 string fileType = path.Substring(path.Length - 4, 4).ToLower();
-                Bitmap image = new Bitmap(path);
-                imageSizeWidth = image.Width;
-                imageSizeHeight = image.Height;
+                using (Bitmap image = new Bitmap(path))
+                {
+                    imageSizeWidth = image.Width;
+                    imageSizeHeight = image.Height;
+                }
             }
         }
 

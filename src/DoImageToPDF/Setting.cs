@@ -212,17 +212,17 @@ namespace DoImageToPDF
 					this.mainForm.IsAddPassword = true;
 					// These are the iTextSharp permission bits: 2052 is printing (4 | 2048), 16 is
 					// copying and 8 is content modification. Example: print and copy give 2052 |
-					// 16 = 2068. Nothing checked gives 0.
+					// 16 = 2068. Nothing checked gives 0; the user password chosen gives every right.
 					int num = 0;
-					if (this.chkAllowPrint.Checked)
+					if (this.chkAllowPrint.Checked || this.rdoUserPassword.Checked)
 					{
 						num = 2052;
 					}
-					if (this.chkAllowCopy.Checked)
+					if (this.chkAllowCopy.Checked || this.rdoUserPassword.Checked)
 					{
 						num |= 16;
 					}
-					if (this.chkAllowModify.Checked)
+					if (this.chkAllowModify.Checked || this.rdoUserPassword.Checked)
 					{
 						num |= 8;
 					}
@@ -230,7 +230,7 @@ namespace DoImageToPDF
 					// off, the earlier mask stays on the main form.
 					this.mainForm.iPass = num;
 					this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
-					this.mainForm.UserPass = this.txtUserPassword.Text;
+					this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;
 				}
 				else
 				{
@@ -404,8 +404,8 @@ namespace DoImageToPDF
 		/// </summary>
 		private void UpdatePasswordMode()
 		{
-			this.grpUserPassword.Enabled = this.rdoUserPassword.Checked;
-			this.grpPermissions.Enabled = this.rdoPermissions.Checked;
+			this.grpUserPassword.Enabled = this.rdoUserPassword.Checked && this.chkAddPassword.Checked;
+			this.grpPermissions.Enabled = this.rdoPermissions.Checked && this.chkAddPassword.Checked;
 		}
 
 		[System.Diagnostics.DebuggerNonUserCode]

@@ -191,25 +191,26 @@ namespace DoPDFTextDelete
 			{
 				mainForm.IsAddPassword = true;
 				// Starts at zero, so with every box unchecked the owner password still applies and
-				// the main window gets no permissions at all.
+				// the main window gets no permissions at all; with the user password chosen, every
+				// right is given.
 				int permissions = 0;
-				if (chkAllowPrint.Checked)
+				if (chkAllowPrint.Checked || rdoUserPassword.Checked)
 				{
 					// 2052 sets two print bits together, so a permitted print is full quality; the
 					// later flags are OR'd onto it, so this must stay the first assignment.
 					permissions = 2052;
 				}
-				if (chkAllowCopy.Checked)
+				if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 				{
 					permissions |= 16;
 				}
-				if (chkAllowModify.Checked)
+				if (chkAllowModify.Checked || rdoUserPassword.Checked)
 				{
 					permissions |= 8;
 				}
 				mainForm.iPass = permissions;
 				mainForm.OwnerPass = txtOwnerPassword.Text;
-				mainForm.UserPass = txtUserPassword.Text;
+				mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
 			}
 			else
 			{
@@ -267,9 +268,8 @@ namespace DoPDFTextDelete
 				// Any failure (missing file, missing node, bad number) leaves the designer
 				// defaults for all fields not yet read.
 				xmlDocument.Load(filename);
-				// The parsed page size is never assigned; a missing or bad node still throws and
-				// skips every later field.
-				PageSizeType savedPageSize = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode(StringTable.Get(3800)).InnerText);
+				// A missing or bad page size node throws and skips every later field.
+				pageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode(StringTable.Get(3800)).InnerText);
 				cboFont.Text = xmlDocument.SelectSingleNode(StringTable.Get(13140)).InnerText;
 				txtWatermarkText.Text = xmlDocument.SelectSingleNode(StringTable.Get(13194)).InnerText;
 				txtFontSize.Text = xmlDocument.SelectSingleNode(StringTable.Get(13258)).InnerText;
@@ -324,8 +324,8 @@ namespace DoPDFTextDelete
 		{
 			// The two groups are mutually exclusive, so checks in the disabled group are still
 			// read by btnOk_Click.
-			grpUserPassword.Enabled = rdoUserPassword.Checked;
-			grpPermissions.Enabled = rdoPermissions.Checked;
+			grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
+			grpPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;
 		}
 
 		[DebuggerNonUserCode]

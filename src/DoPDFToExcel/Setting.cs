@@ -83,24 +83,25 @@ namespace DoPDFToExcel
                 {
                     mainForm.IsAddPassword = true;
                     // Permission flags are OR-ed, so their order does not matter. With nothing
-                    // ticked the value stays 0 and no permission is granted.
+                    // ticked the value stays 0 and no permission is granted; with the open
+                    // password chosen, every right is given.
                     int intPer = 0;
-                    if (ckPrint.Checked)
+                    if (ckPrint.Checked || rbEnableModify.Checked)
                     {
                         intPer = PdfWriter.AllowPrinting;
                     }
-                    if (ckCopy.Checked)
+                    if (ckCopy.Checked || rbEnableModify.Checked)
                     {
                         intPer = intPer | PdfWriter.AllowCopy;
                     }
-                    if (ckInsert.Checked)
+                    if (ckInsert.Checked || rbEnableModify.Checked)
                     {
                         intPer = intPer | PdfWriter.AllowModifyContents;
                     }
 
                     mainForm.iPass = intPer;
                     mainForm.OwnerPass = txtOwnerPassword.Text;
-                    mainForm.UserPass = txtUserPassword.Text;
+                    mainForm.UserPass = rbEnableModify.Checked ? txtUserPassword.Text : null;
                 }
                 else
                 {
@@ -185,7 +186,7 @@ namespace DoPDFToExcel
                 doc.Load(settingPath);     //加载XML文件
 
                 //2.获取参数
-                Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Settings/PageSizeType/PageType").InnerText);                                      //校验页面类型
+                pageSize = (PageSizeType)Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Settings/PageSizeType/PageType").InnerText);                                      //校验页面类型
                 cboFonts.Text = doc.SelectSingleNode("Settings/Fonts/FontStyle").InnerText;                                                             //字体类型
                 txtLeft.Text = doc.SelectSingleNode("Settings/Watermark/LeftWatermark").InnerText;                                                       //水印左
                 txtMiddle.Text = doc.SelectSingleNode("Settings/Watermark/MiddleWatermark").InnerText;                                                   //水印中
@@ -255,9 +256,9 @@ namespace DoPDFToExcel
         private void SetPrintControlStatus()
         {
             // The two radio buttons are exclusive, so exactly one of the two groups is enabled at
-            // a time.
-            gbModify.Enabled = rbEnableModify.Checked;
-            gbbyFeature.Enabled = rbEnableSome.Checked;
+            // a time, while encryption is on.
+            gbModify.Enabled = rbEnableModify.Checked && ckPassword.Checked;
+            gbbyFeature.Enabled = rbEnableSome.Checked && ckPassword.Checked;
         }
         #endregion
 

@@ -160,8 +160,8 @@ namespace DoPDFToPPT
                     outFileName = fileName + detail.StandardExtension;
                 }
 
-                // Path.Combine returns outFileName unchanged when it is already rooted.
-                outFileName = Path.Combine(parentFolder, outFileName);
+                // The folder part is put back once, for rooted and relative names alike.
+                outFileName = Path.Combine(parentFolder, Path.GetFileName(outFileName));
             }
             return outFileName;
         }

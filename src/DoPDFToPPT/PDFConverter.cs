@@ -417,7 +417,10 @@ namespace DoPDFToPPT
         void resfreshControl()
         {
             if (converter != null)
+            {
+                converter.Notify -= new OperationCtrlClass.RevNotifyHandler(Converter_Rev);
                 converter.Notify += new OperationCtrlClass.RevNotifyHandler(Converter_Rev);
+            }
         }
 
 
@@ -484,8 +487,8 @@ namespace DoPDFToPPT
                 //绑定 选项页信息
                 if (converter != null)
                 {
-                    // Binds the handler on every successful ConverterFile, so calling Start again
-                    // on the same instance adds a second handler.
+                    // Binds the handler on every successful ConverterFile, once: calling Start again
+                    // on the same instance replaces the earlier binding.
                     resfreshControl();
 
                     releaseControl(true);

@@ -114,6 +114,35 @@ namespace TorvaNix.Tests
         }
 
         [Fact]
+        public void ConverterStartedAgainConvertsEveryPageOnce()
+        {
+            ConverterFileInfo info = new ConverterFileInfo { SrcFile = MakePdf("three.pdf", 3), OutFile = Path.Combine(dir, "three.txt"), OutFormat = FileFormat.Txt, UserPassWord = "" };
+            info.PageList.AddRange(new[] { 1, 2, 3 });
+            int finished = 0;
+            using (PDFConverter converter = new PDFConverter(info, false))
+            {
+                converter.ProgressChanged += (sender, type, wParam, percent) => finished += type == PDFConverter.MsgFinishProc ? 1 : 0;
+                Assert.True(converter.Start());
+                File.Delete(info.OutFile);
+                Assert.True(converter.Start());
+            }
+            Assert.Equal(2, finished);
+            Assert.Equal(new[] { "Text of page 1", "Text of page 2", "Text of page 3" }, Pages(info.OutFile, ".txt"));
+        }
+
+        [Fact]
+        public void DrawingAWatermarkLeavesTheCallersImageUnturned()
+        {
+            using (Bitmap page = new Bitmap(200, 100))
+            using (Bitmap mark = new Bitmap(40, 10))
+            {
+                Watermark.Watermarker marker = new Watermark.Watermarker(page) { RotateFlip = RotateFlipType.Rotate90FlipNone };
+                marker.DrawImage(mark);
+                Assert.Equal(new Size(40, 10), mark.Size);
+            }
+        }
+
+        [Fact]
         public void UnregisteredConverterGivesFiveOfSevenPages()
         {
             string outDir = Path.Combine(dir, "out");
