@@ -130,27 +130,27 @@ namespace DoInsertPage
 					mainForm.IsAddPassword = true;
 					// Permission value is built by adding flags. Print sets the base, copy and
 					// modify add to it. All three checked gives 2052 + 16 + 8 = 2076; none checked
-					// leaves 0.
+					// leaves 0. With the user password chosen, every right is given.
 					int num = 0;
-					if (chkAllowPrint.Checked)
+					if (chkAllowPrint.Checked || rdoUserPassword.Checked)
 					{
 						// Assigned rather than added, so this step has to run first or it would
 						// overwrite the copy and modify bits.
 						num = 2052;
 					}
-					if (chkAllowCopy.Checked)
+					if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 					{
 						num += 16;
 					}
-					if (chkAllowModify.Checked)
+					if (chkAllowModify.Checked || rdoUserPassword.Checked)
 					{
 						num += 8;
 					}
 					mainForm.iPass = num;
 					// Both passwords are passed through untrimmed, although the check above trims
-					// the owner password. A user password may be empty.
+					// the owner password. A user password may be empty, and counts only in its mode.
 					mainForm.OwnerPass = txtOwnerPassword.Text;
-					mainForm.UserPass = txtUserPassword.Text;
+					mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
 				}
 				else
 				{
@@ -219,7 +219,7 @@ namespace DoInsertPage
 				// DTDs.
 				xmlDocument.XmlResolver = null;
 				xmlDocument.Load(filename);
-				_ = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode("Doc/PageSizeType").InnerText);
+				pageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode("Doc/PageSizeType").InnerText);
 				cboWaterFont.Text = xmlDocument.SelectSingleNode("Doc/WaterFont").InnerText;
 				txtWaterText.Text = xmlDocument.SelectSingleNode("Doc/WaterTxt").InnerText;
 				txtWaterSize.Text = xmlDocument.SelectSingleNode("Doc/WaterSize").InnerText;
@@ -277,8 +277,8 @@ namespace DoInsertPage
 		{
 			// The two radios are exclusive, so exactly one group is enabled whenever the password
 			// section is.
-			grpUserPassword.Enabled = rdoUserPassword.Checked;
-			grpPermissions.Enabled = rdoPermissions.Checked;
+			grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
+			grpPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;
 		}
 
 		[System.Diagnostics.DebuggerNonUserCode]

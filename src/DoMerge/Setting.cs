@@ -78,15 +78,16 @@ namespace DoMerge
             {
                 form1.IsAddPassword = true;
                 // Permissions combine as iTextSharp bit flags: print alone gives ALLOW_PRINTING,
-                // and each further box ORs in its flag. With no box ticked the value stays 0.
+                // and each further box ORs in its flag. With no box ticked the value stays 0; with
+                // the user password chosen, every right is given.
                 int ip = 0;
-                if (chkAllowPrint.Checked) ip = PdfWriter.ALLOW_PRINTING;
-                if (chkAllowCopy.Checked) ip |= PdfWriter.ALLOW_COPY;
-                if (chkAllowModify.Checked) ip |= PdfWriter.ALLOW_MODIFY_CONTENTS;
+                if (chkAllowPrint.Checked || rdoUserPassword.Checked) ip = PdfWriter.ALLOW_PRINTING;
+                if (chkAllowCopy.Checked || rdoUserPassword.Checked) ip |= PdfWriter.ALLOW_COPY;
+                if (chkAllowModify.Checked || rdoUserPassword.Checked) ip |= PdfWriter.ALLOW_MODIFY_CONTENTS;
                      
                 form1.iPass = ip;
                 form1.OwnerPass = txtOwnerPassword.Text;
-                form1.UserPass = txtUserPassword.Text;
+                form1.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
             }
             else
             {
@@ -162,9 +163,8 @@ namespace DoMerge
                 doc.XmlResolver = null;
                 doc.Load(fullname);
                 // Any missing node, bad enum name or non-numeric colour throws, and the empty
-                // catch then leaves every later field at its designer default. The parsed page
-                // size is not assigned to the pageSize field.
-                PageSizeType pageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Config/PageSize").InnerText);            
+                // catch then leaves every later field at its designer default.
+                pageSize = (PageSizeType)Enum.Parse(typeof(PageSizeType), doc.SelectSingleNode("Config/PageSize").InnerText);            
                 cmbFont.Text = doc.SelectSingleNode("Config/WaterMarkChineseFont").InnerText;
                 txtWaterText.Text = doc.SelectSingleNode("Config/WaterMarkText").InnerText;
                 txtFontSize.Text = doc.SelectSingleNode("Config/WaterMarkForeSize").InnerText;
@@ -214,8 +214,8 @@ namespace DoMerge
         {
             // Only the group of the checked radio button is enabled, so the user password and the
             // permissions are edited one at a time.
-            grpUserPassword.Enabled = rdoUserPassword.Checked;
-            grpPermission.Enabled = rdoPermission.Checked;
+            grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
+            grpPermission.Enabled = rdoPermission.Checked && chkAddPassword.Checked;
         }
 
         private void rdoUserPassword_CheckedChanged(object sender, EventArgs e)

@@ -103,18 +103,17 @@ namespace DoPageCut
                     this.mainForm.IsAddPassword = true;
                     // iTextSharp permission flags: 2052 is print, 16 copy, 8 modify. Print and
                     // copy together give 2052 | 16 = 2068. With no box checked, 0 grants none of
-                    // them.
+                    // them; the open password chosen gives every right.
                     int iPass = 0;
-                    if (chkAllowPrint.Checked) iPass = 2052;
+                    if (chkAllowPrint.Checked || rdoUserPass.Checked) iPass = 2052;
 
-                    if (chkAllowCopy.Checked) iPass = iPass | 16;
+                    if (chkAllowCopy.Checked || rdoUserPass.Checked) iPass = iPass | 16;
 
-                    if (chkAllowModify.Checked) iPass = iPass | 8;
+                    if (chkAllowModify.Checked || rdoUserPass.Checked) iPass = iPass | 8;
                     this.mainForm.iPass = iPass;
                     this.mainForm.OwnerPass = txtOwnerPass.Text;
-                    // The open password is passed even when the permissions mode is selected, and
-                    // may be empty.
-                    this.mainForm.UserPass = txtUserPass.Text;
+                    // The open password is passed only when its mode is selected, and may be empty.
+                    this.mainForm.UserPass = rdoUserPass.Checked ? txtUserPass.Text : null;
 
                 }
                 else
@@ -178,7 +177,7 @@ namespace DoPageCut
             {
                 System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
                 xmlDocument.Load(fileName);
-                TorvaNix.PageSizeType pageSizeType = (TorvaNix.PageSizeType)Enum.Parse(typeof(TorvaNix.PageSizeType), xmlDocument.SelectSingleNode("/Setting/PageSizeType").InnerText);
+                this.pageSizeType = (TorvaNix.PageSizeType)Enum.Parse(typeof(TorvaNix.PageSizeType), xmlDocument.SelectSingleNode("/Setting/PageSizeType").InnerText);
                 this.cmbFont.Text = xmlDocument.SelectSingleNode("/Setting/Font").InnerText;
                 this.txtWatermark.Text = xmlDocument.SelectSingleNode("/Setting/WaterMarkText").InnerText;
                 this.txtPageNumber.Text = xmlDocument.SelectSingleNode("/Setting/PageNumberText").InnerText;
@@ -233,12 +232,12 @@ namespace DoPageCut
         }
 
         /// <summary>
-        /// Only the group for the selected radio button is editable.
+        /// Only the group for the selected radio button is editable, while encryption is on.
         /// </summary>
         private void PasswordMode_Enabled()
         {
-            grpUserPass.Enabled = rdoUserPass.Checked;
-            grpPermissions.Enabled = rdoPermissions.Checked;
+            grpUserPass.Enabled = rdoUserPass.Checked && chkAddPassword.Checked;
+            grpPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;
         }
 
         [System.Diagnostics.DebuggerNonUserCode]

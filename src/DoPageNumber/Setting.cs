@@ -95,16 +95,17 @@ namespace DoPageNumber
         if (this.chkAddPassword.Checked)
         {
           this.mainForm.IsAddPassword = true;
+          // Every right is given, less those whose "no" box is ticked in the permissions mode.
           int num1 = 0;
-          if (this.chkNoPrint.Checked)
+          if (!this.chkNoPrint.Checked || this.rdoUserPassword.Checked)
             num1 = 2052;
-          if (this.chkNoModify.Checked)
-            num1 |= 16;
-          if (this.chkNoCopy.Checked)
+          if (!this.chkNoModify.Checked || this.rdoUserPassword.Checked)
             num1 |= 8;
+          if (!this.chkNoCopy.Checked || this.rdoUserPassword.Checked)
+            num1 |= 16;
           this.mainForm.iPass = num1;
           this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
-          this.mainForm.UserPass = this.txtUserPassword.Text;
+          this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;
         }
         else
         {
@@ -132,7 +133,7 @@ namespace DoPageNumber
     public void Password_Enabled()
     {
       // Owner password and both mode radios follow the encryption checkbox; the group boxes follow
-      // the radios, so a disabled tab can still leave a group box enabled.
+      // the radios while it is ticked.
       this.txtOwnerPassword.Enabled = this.rdoPermissions.Enabled = this.rdoUserPassword.Enabled = this.chkAddPassword.Checked;
       this.UpdatePasswordGroups();
     }
@@ -167,9 +168,7 @@ namespace DoPageNumber
         // Disabling the resolver stops external entities and DTDs in the file from being fetched.
         xmlDocument.XmlResolver = null;
         xmlDocument.Load(str);
-        // The parsed page size is kept in a local and never assigned to the field, so the saved
-        // value has no effect on this dialog.
-        PageSizeType pageSizeType = (PageSizeType) System.Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode("/conversion/pagesize").InnerText);
+        this.pageSizeType = (PageSizeType) System.Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode("/conversion/pagesize").InnerText);
         this.cboFont.Text = xmlDocument.SelectSingleNode("/conversion/watermark/fontname").InnerText;
         this.txtWatermarkText.Text = xmlDocument.SelectSingleNode("/conversion/watermark/watermarktext").InnerText;
         this.txtFontSize.Text = xmlDocument.SelectSingleNode("/conversion/watermark/fontsize").InnerText;
@@ -223,8 +222,8 @@ namespace DoPageNumber
     /// </summary>
     private void UpdatePasswordGroups()
     {
-      this.groupBoxUserPassword.Enabled = this.rdoUserPassword.Checked;
-      this.groupBoxPermissions.Enabled = this.rdoPermissions.Checked;
+      this.groupBoxUserPassword.Enabled = this.rdoUserPassword.Checked && this.chkAddPassword.Checked;
+      this.groupBoxPermissions.Enabled = this.rdoPermissions.Checked && this.chkAddPassword.Checked;
     }
 
     [DebuggerNonUserCode]

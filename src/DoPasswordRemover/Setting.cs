@@ -174,7 +174,7 @@ namespace DoPasswordRemover
 			{
 				mainForm.IsAddPassword = true;
 				int num = 0;
-				if (chkAllowPrint.Checked)
+				if (chkAllowPrint.Checked || rdoUserPassword.Checked)
 				{
 					// Print is assigned rather than OR-ed, so it must stay the first permission
 					// step or it would wipe the copy and modify bits. 2052 is iTextSharp's
@@ -182,19 +182,20 @@ namespace DoPasswordRemover
 					// 16 = 2068.
 					num = 2052;
 				}
-				if (chkAllowCopy.Checked)
+				if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 				{
 					// 16 and 8 are iTextSharp's AllowCopy and AllowModifyContents bits. With
-					// nothing checked, num stays 0 and every permission is denied.
+					// nothing checked, num stays 0 and every permission is denied; with the user
+					// password chosen, every right is given.
 					num |= 16;
 				}
-				if (chkAllowModify.Checked)
+				if (chkAllowModify.Checked || rdoUserPassword.Checked)
 				{
 					num |= 8;
 				}
 				mainForm.iPass = num;
 				mainForm.OwnerPass = txtOwnerPassword.Text;
-				mainForm.UserPass = txtUserPassword.Text;
+				mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
 			}
 			else
 			{
@@ -351,8 +352,8 @@ namespace DoPasswordRemover
 
 		private void chkAdvanced()
 		{
-			grpUserPassword.Enabled = rdoUserPassword.Checked;
-			grpPermissions.Enabled = rdoPermissions.Checked;
+			grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
+			grpPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -107,23 +107,22 @@ namespace DoRotatePage
 
                     // Permission bits start at zero, so an unchecked print box leaves no
                     // permission set; the first assignment replaces rather than ORs, which only
-                    // works because it runs first.
+                    // works because it runs first. With the user password chosen, every right is given.
                     int pavaliablePermissions = 0;
-                    if (chkAllowPrint.Checked == true)
+                    if (chkAllowPrint.Checked == true || rdoUserPassword.Checked)
                         pavaliablePermissions = PdfWriter.ALLOW_PRINTING;
-                    // The modify box grants ALLOW_COPY and the insert box grants
-                    // ALLOW_MODIFY_CONTENTS; the iTextSharp flags differ from the checkbox
-                    // captions, so changing either keeps that mapping.
-                    if (chkAllowModify.Checked == true)
-                        pavaliablePermissions |= PdfWriter.ALLOW_COPY;
-                    if (chkAllowInsert.Checked == true)
-                        pavaliablePermissions |= PdfWriter.ALLOW_MODIFY_CONTENTS; 
+                    // The modify box grants ALLOW_MODIFY_CONTENTS and the insert box grants
+                    // ALLOW_ASSEMBLY (inserting pages).
+                    if (chkAllowModify.Checked == true || rdoUserPassword.Checked)
+                        pavaliablePermissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
+                    if (chkAllowInsert.Checked == true || rdoUserPassword.Checked)
+                        pavaliablePermissions |= PdfWriter.ALLOW_ASSEMBLY; 
 
                     // iPass is written only when a password is on; with it off, the main window
                     // keeps whatever bits it held before.
                     mainForm.iPass = pavaliablePermissions;
                     mainForm.OwnerPass = txtOwnerPassword.Text;
-                    mainForm.UserPass = txtUserPassword.Text;
+                    mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
                 }
                 else
                 {
@@ -193,7 +192,7 @@ namespace DoRotatePage
                 xmldoc.Load(strPathFile);
 
                 //模式
-                Enum.Parse(typeof(PageSizeType), xmldoc.SelectSingleNode("//PageSizeTypeSet").InnerText);
+                pageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmldoc.SelectSingleNode("//PageSizeTypeSet").InnerText);
 
                 //字体
                 cboFont.Text = xmldoc.SelectSingleNode("//FontSet").InnerText;
@@ -259,8 +258,8 @@ namespace DoRotatePage
         {
             // The radio buttons pick which group is active: user password or permissions, never
             // both.
-            this.grpUserPassword.Enabled = rdoUserPassword.Checked;
-            this.grpPermissions.Enabled = this.rdoOwnerPassword.Checked;
+            this.grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
+            this.grpPermissions.Enabled = this.rdoOwnerPassword.Checked && chkAddPassword.Checked;
         }
 
         [DebuggerNonUserCode]

@@ -93,18 +93,20 @@ namespace DoSplitPDF
                     // Permission bits follow the PDF encryption flags: 2052 sets print plus
                     // high-quality print, 16 adds copy, 8 adds modify. All three checked gives
                     // 2052 | 16 | 8 = 2076; none checked gives 0, so every right is denied.
+                    // With the user password chosen, every right is given.
                     int num = 0;
-                    if (this.chkAllowPrinting.Checked)
+                    if (this.chkAllowPrinting.Checked || this.radioUserPassword.Checked)
                         num = 2052;
-                    if (this.chkAllowCopy.Checked)
+                    if (this.chkAllowCopy.Checked || this.radioUserPassword.Checked)
                         num |= 16;
-                    if (this.chkAllowModifyContents.Checked)
+                    if (this.chkAllowModifyContents.Checked || this.radioUserPassword.Checked)
                         num |= 8;
                     this.mainForm.iPass = num;
-                    // The user password may be empty, which lets the file open without a prompt
-                    // while the owner password still guards the rights in iPass.
+                    // The user password is passed on only when it is the chosen mode; with the
+                    // permissions chosen the file opens without a prompt while the owner password
+                    // guards the rights in iPass.
                     this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
-                    this.mainForm.UserPass = this.txtUserPassword.Text;
+                    this.mainForm.UserPass = this.radioUserPassword.Checked ? this.txtUserPassword.Text : null;
                 }
                 else
                 {
@@ -169,7 +171,7 @@ namespace DoSplitPDF
                 xmlDocument.Load(filename);
                 // The parsed page size is discarded, so pageSizeType keeps its Default value and a
                 // saved page size never reaches the dialog.
-                Enum.Parse(typeof (PageSizeType), xmlDocument.SelectSingleNode("WaterMarkConfig/PageSizeType").InnerText);
+                this.pageSizeType = (PageSizeType)Enum.Parse(typeof (PageSizeType), xmlDocument.SelectSingleNode("WaterMarkConfig/PageSizeType").InnerText);
                 this.comboBoxFontName.Text = xmlDocument.SelectSingleNode("WaterMarkConfig/FontStyle").InnerText;
                 this.txtWatermarkString.Text = xmlDocument.SelectSingleNode("WaterMarkConfig/WaterMarkString").InnerText;
                 this.txtWatermarkHorizontal.Text = xmlDocument.SelectSingleNode("WaterMarkConfig/Horizontal").InnerText;
@@ -232,8 +234,8 @@ namespace DoSplitPDF
         /// </summary>
         private void radioButtonEnable()
         {
-            this.groupBoxUserPassword.Enabled = this.radioUserPassword.Checked;
-            this.groupBoxPermissions.Enabled = this.radioPermissions.Checked;
+            this.groupBoxUserPassword.Enabled = this.radioUserPassword.Checked && this.chkAddPassword.Checked;
+            this.groupBoxPermissions.Enabled = this.radioPermissions.Checked && this.chkAddPassword.Checked;
         }
 
         protected override void Dispose(bool disposing)

@@ -87,26 +87,26 @@ namespace MideLor
                 {
                     this.mainForm.IsAddPassword = true;
                     // Permission flags are combined as bits and handed to the main window as one
-                    // integer; with all three boxes checked the value is 0x804 | 0x10 | 8 = 0x81C,
-                    // and with none it stays 0.
+                    // integer; with all three boxes checked the value is 0x804 | 8 | 0x10 = 0x81C,
+                    // and with none it stays 0. With the user password chosen, every right is given.
                     int num = 0;
-                    if (this.chkComment.Checked)
+                    if (this.chkComment.Checked || this.radioButtonFix.Checked)
                     {
                         // Plain assignment is enough here because this is the first flag set and
                         // the value starts at 0.
                         num = 0x804;
                     }
-                    if (this.chkChanges.Checked)
-                    {
-                        num |= 0x10;
-                    }
-                    if (this.chkCopyText.Checked)
+                    if (this.chkChanges.Checked || this.radioButtonFix.Checked)
                     {
                         num |= 8;
                     }
+                    if (this.chkCopyText.Checked || this.radioButtonFix.Checked)
+                    {
+                        num |= 0x10;
+                    }
                     this.mainForm.iPass = num;
                     this.mainForm.OwnerPass = this.txtOPassword.Text;
-                    this.mainForm.UserPass = this.txtUPassword.Text;
+                    this.mainForm.UserPass = this.radioButtonFix.Checked ? this.txtUPassword.Text : null;
                 }
                 else
                 {
@@ -510,9 +510,8 @@ namespace MideLor
                 XmlDocument document = new XmlDocument();
                 document.XmlResolver = null;
                 document.Load(str);
-                // The parsed page size is not assigned, but a value that does not parse still ends
-                // the load at this point.
-                PageSizeType type = (PageSizeType) Enum.Parse(typeof(PageSizeType), document.SelectSingleNode("//PageSize").InnerText);
+                // A value that does not parse ends the load at this point.
+                this.pageSizeType = (PageSizeType) Enum.Parse(typeof(PageSizeType), document.SelectSingleNode("//PageSize").InnerText);
                 this.comboBoxFontName.Text = document.SelectSingleNode("//Watermark/FontName").InnerText;
                 this.txtWaterText.Text = document.SelectSingleNode("//Watermark/Pages").InnerText;
                 this.txtNewWaterNum.Text = document.SelectSingleNode("//Watermark/Number").InnerText;
@@ -539,8 +538,8 @@ namespace MideLor
         /// </summary>
         private void UpdateGroupsEnabled()
         {
-            this.groupBoxPermissions.Enabled = this.radioButtonOriginal.Checked;
-            this.groupBoxPasswordU.Enabled = this.radioButtonFix.Checked;
+            this.groupBoxPermissions.Enabled = this.radioButtonOriginal.Checked && this.chkAddPassword.Checked;
+            this.groupBoxPasswordU.Enabled = this.radioButtonFix.Checked && this.chkAddPassword.Checked;
         }
 
         public void Setting_Load(object sender, EventArgs e)

@@ -63,24 +63,24 @@ namespace SyriRex
 			{
 				this.mainForm.IsAddPassword = true;
 				int num = 0;
-				if (this.chkAllowCopy.Checked)
+				if (this.chkAllowCopy.Checked || this.rdoUserPassword.Checked)
 				{
-					// 2052 is the base value when copying is allowed; edit (16) and sign (8) are
-					// OR-ed on top. With all three boxes ticked iPass is 2052|16|8 = 2076; with
-					// none ticked it stays 0.
-					num = 2052;
+					// Copy (16), edit (8) and sign, that is filling in signature fields (256), are
+					// OR-ed together. With all three boxes ticked iPass is 16|8|256 = 280; with
+					// none ticked it stays 0. With the user password chosen, every right is given.
+					num = 16;
 				}
-				if (this.chkAllowEdit.Checked)
-				{
-					num |= 16;
-				}
-				if (this.chkAllowSign.Checked)
+				if (this.chkAllowEdit.Checked || this.rdoUserPassword.Checked)
 				{
 					num |= 8;
 				}
+				if (this.chkAllowSign.Checked || this.rdoUserPassword.Checked)
+				{
+					num |= 256;
+				}
 				this.mainForm.iPass = num;
 				this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
-				this.mainForm.UserPass = this.txtUserPassword.Text;
+				this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;
 			}
 			else
 			{
@@ -136,8 +136,7 @@ namespace SyriRex
 					// not fetched.
 					xmlDocument.XmlResolver = null;
 					xmlDocument.Load(filename);
-					PageSizeType pageSizeType;
-					pageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode(Class4.VkOzaiIyp6(3800)).InnerText);
+					this.selectedPageSizeType = (PageSizeType)Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode(Class4.VkOzaiIyp6(3800)).InnerText);
 					this.cboFont.Text = xmlDocument.SelectSingleNode(Class4.VkOzaiIyp6(13140)).InnerText;
 					this.txtWatermarkText.Text = xmlDocument.SelectSingleNode(Class4.VkOzaiIyp6(13194)).InnerText;
 					this.txtSpacing.Text = xmlDocument.SelectSingleNode(Class4.VkOzaiIyp6(13258)).InnerText;
@@ -197,8 +196,8 @@ namespace SyriRex
 		/// </summary>
 		private void UpdatePasswordMode()
 		{
-			this.grpUserPassword.Enabled = this.rdoUserPassword.Checked;
-			this.grpPermissions.Enabled = this.rdoPermissions.Checked;
+			this.grpUserPassword.Enabled = this.rdoUserPassword.Checked && this.chkAddPassword.Checked;
+			this.grpPermissions.Enabled = this.rdoPermissions.Checked && this.chkAddPassword.Checked;
 		}
 		[DebuggerNonUserCode]
 		protected override void Dispose(bool disposing)
@@ -542,7 +541,7 @@ namespace SyriRex
 		internal Label lblFont;
 		private GroupBox grpUserPassword;
 		private GroupBox grpPermissions;
-		private RadioButton rdoUserPassword;
+		internal RadioButton rdoUserPassword;
 		private RadioButton rdoPermissions;
 	}
 }

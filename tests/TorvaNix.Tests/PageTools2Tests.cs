@@ -144,7 +144,7 @@ namespace TorvaNix.Tests
             Start(input);
             Assert.Equal(SyriRex.BLL.msgOnwerPassword, form.grid.Rows[0].ErrorText);
 
-            Confirm(new SyriRex.Setting(form), d => { d.chkAddPassword.Checked = true; d.txtOwnerPassword.Text = "owner"; d.txtUserPassword.Text = "user"; d.btnOk_Click(null, null); });
+            Confirm(new SyriRex.Setting(form), d => { d.chkAddPassword.Checked = true; d.txtOwnerPassword.Text = "owner"; d.rdoUserPassword.Checked = true; d.txtUserPassword.Text = "user"; d.btnOk_Click(null, null); });
             form.grid.Rows.Clear();
             string output = Start(input);
             Assert.Throws<BadPasswordException>(() => new PdfReader(output));
