@@ -322,8 +322,7 @@ namespace DoPDFTextDelete
 
 		private void UpdatePasswordMode()
 		{
-			// The two groups are mutually exclusive, so checks in the disabled group are still
-			// read by btnOk_Click.
+			// The two groups are mutually exclusive, and btnOk_Click reads only the chosen one.
 			grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
 			grpPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;
 		}

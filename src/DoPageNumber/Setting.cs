@@ -218,7 +218,7 @@ namespace DoPageNumber
 
     /// <summary>
     /// Only the group whose radio is checked is editable; the other keeps its values, which
-    /// btnOk_Click still reads.
+    /// btnOk_Click ignores.
     /// </summary>
     private void UpdatePasswordGroups()
     {

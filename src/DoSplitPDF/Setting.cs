@@ -169,8 +169,7 @@ namespace DoSplitPDF
                 XmlDocument xmlDocument = new XmlDocument();
                 xmlDocument.XmlResolver = null;
                 xmlDocument.Load(filename);
-                // The parsed page size is discarded, so pageSizeType keeps its Default value and a
-                // saved page size never reaches the dialog.
+                // The saved page size is kept, so OK passes it on and writes it back.
                 this.pageSizeType = (PageSizeType)Enum.Parse(typeof (PageSizeType), xmlDocument.SelectSingleNode("WaterMarkConfig/PageSizeType").InnerText);
                 this.comboBoxFontName.Text = xmlDocument.SelectSingleNode("WaterMarkConfig/FontStyle").InnerText;
                 this.txtWatermarkString.Text = xmlDocument.SelectSingleNode("WaterMarkConfig/WaterMarkString").InnerText;
@@ -229,8 +228,8 @@ namespace DoSplitPDF
         }
 
         /// <summary>
-        /// Only the group whose radio is checked can be edited; a group that is disabled keeps its
-        /// values, and they are still read on OK.
+        /// Only the group whose radio is checked can be edited, while encryption is on; OK reads
+        /// only the chosen mode's values.
         /// </summary>
         private void radioButtonEnable()
         {
