@@ -25,7 +25,7 @@ namespace TorvaNix
         /// </summary>
         private static readonly Dictionary<string, string[]> watermarkControls = new Dictionary<string, string[]>
         {
-            { "TorvaNix.Setting", new[] { "textBox_3", "textBox_1", "textBox_2", "textBox_0" } },
+            { "TorvaNix.Setting", new[] { "txtWatermarkText", "txtFontSize", "txtAngle", "txtOpacity" } },
             { "DoSplitPDF.Setting", new[] { "txtWatermarkString", "-", "txtRotation", "-" } },
             { "SyriRex.Setting", new[] { "txtWatermarkText", "-", "txtAngle", "-" } },
             { "DoPasswordRemover.Setting", new[] { "-", "txtWaterSize", "-", "-" } },

@@ -96,7 +96,7 @@ namespace TorvaNix.Tests
         /// with the user password mode it is, and every right of the dialog is given.
         /// </summary>
         [Theory]
-        [InlineData(typeof(Setting), "checkBox_4", "textBox_5", "radioButton_0", "textBox_4", "checkBox_3,checkBox_1", 32 | 16)]
+        [InlineData(typeof(Setting), "chkAddPassword", "txtOwnerPassword", "rdoUserPassword", "txtUserPassword", "chkAllowAnnotations,chkAllowCopy", 32 | 16)]
         [InlineData(typeof(DoSplitPDF.Setting), "chkAddPassword", "txtOwnerPassword", "radioUserPassword", "txtUserPassword", "chkAllowCopy", 16)]
         [InlineData(typeof(SyriRex.Setting), "chkAddPassword", "txtOwnerPassword", "rdoUserPassword", "txtUserPassword", "chkAllowCopy,chkAllowEdit,chkAllowSign", 16 | 8 | 256)]
         [InlineData(typeof(DoPasswordRemover.Setting), "chkAddPassword", "txtOwnerPassword", "rdoUserPassword", "txtUserPassword", "chkAllowModify", 8)]

@@ -127,7 +127,7 @@ namespace TorvaNix.Tests
 
             foreach (bool option in new[] { false, true })
             {
-                Confirm(new Setting(form), d => { d.checkBox_0.Checked = option; d.textBox_3.Text = "CONFIDENTIAL"; d.btnOk_Click(null, null); });
+                Confirm(new Setting(form), d => { d.chkAddWater.Checked = option; d.txtWatermarkText.Text = "CONFIDENTIAL"; d.btnOk_Click(null, null); });
                 form.fontChinese = null; // Helvetica, so that the watermark's text reads as such in the content
                 form.grid.Rows.Clear();
                 PdfReader reader = new PdfReader(Start(input));

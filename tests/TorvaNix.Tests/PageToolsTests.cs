@@ -158,11 +158,11 @@ namespace TorvaNix.Tests
         {
             using (Setting setting = new Setting(form))
             {
-                setting.checkBox_0.Checked = setting.checkBox_4.Checked = true;
-                setting.textBox_3.Text = "DRAFT";
-                setting.textBox_5.Text = "owner";
-                setting.radioButton_0.Checked = true;
-                setting.textBox_4.Text = "user";
+                setting.chkAddWater.Checked = setting.chkAddPassword.Checked = true;
+                setting.txtWatermarkText.Text = "DRAFT";
+                setting.txtOwnerPassword.Text = "owner";
+                setting.rdoUserPassword.Checked = true;
+                setting.txtUserPassword.Text = "user";
                 form.KeepWatermark(setting);
                 setting.btnOk_Click(null, null);
             }

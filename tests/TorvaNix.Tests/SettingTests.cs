@@ -20,15 +20,15 @@ namespace TorvaNix.Tests
                 using (MainForm form = new MainForm())
                 using (Setting setting = new Setting(form))
                 {
-                    Assert.Equal("45", setting.textBox_2.Text);
-                    setting.checkBox_0.Checked = true;
-                    Assert.True(setting.textBox_3.Enabled);
-                    setting.textBox_3.Text = "CONFIDENTIAL";
-                    setting.checkBox_4.Checked = true;
-                    Assert.True(setting.textBox_5.Enabled);
-                    setting.textBox_5.Text = "owner";
-                    setting.textBox_4.Text = "user";
-                    setting.checkBox_2.Checked = true;
+                    Assert.Equal("45", setting.txtAngle.Text);
+                    setting.chkAddWater.Checked = true;
+                    Assert.True(setting.txtWatermarkText.Enabled);
+                    setting.txtWatermarkText.Text = "CONFIDENTIAL";
+                    setting.chkAddPassword.Checked = true;
+                    Assert.True(setting.txtOwnerPassword.Enabled);
+                    setting.txtOwnerPassword.Text = "owner";
+                    setting.txtUserPassword.Text = "user";
+                    setting.chkAllowPrint.Checked = true;
                     setting.btnOk_Click(null, null);
 
                     Assert.True(form.IsAddWatermark);
@@ -51,13 +51,13 @@ namespace TorvaNix.Tests
             using (Setting setting = new Setting(form))
             {
                 setting.Show();
-                setting.checkBox_4.Checked = true;
+                setting.chkAddPassword.Checked = true;
                 var shown = UI.Run(() => setting.btnOk_Click(null, null));
                 Assert.Single(shown);
                 Assert.Contains(BLL.msgOnwerPassword, shown[0]);
                 Assert.False(form.IsAddPassword);
                 Assert.True(setting.Visible);
-                Assert.Same(setting.tabPage_1, setting.tabControl_0.SelectedTab);
+                Assert.Same(setting.tabPagePassword, setting.tabControl.SelectedTab);
             }
         }
     }
