@@ -286,7 +286,7 @@ namespace DoPageNumber
       this.tabControl1.TabIndex = 0;
       this.tabPageWatermark.Controls.Add((Control) this.groupBoxWatermark);
       this.tabPageWatermark.Location = new Point(4, 21);
-      this.tabPageWatermark.Name = "tabPage_0";
+      this.tabPageWatermark.Name = "tabPageWatermark";
       this.tabPageWatermark.Padding = new Padding(3);
       this.tabPageWatermark.Size = new Size(452, 287);
       this.tabPageWatermark.TabIndex = 1;
@@ -490,7 +490,7 @@ namespace DoPageNumber
       this.lblOwnerPassword.TabIndex = 0;
       this.lblOwnerPassword.Text = "所有者密码";
       this.btnOk.Location = new Point(87, 330);
-      this.btnOk.Name = "button_0";
+      this.btnOk.Name = "btnOk";
       this.btnOk.Size = new Size(75, 23);
       this.btnOk.TabIndex = 1;
       this.btnOk.Text = "确定";
@@ -498,7 +498,7 @@ namespace DoPageNumber
       this.btnOk.Click += new EventHandler(this.btnOk_Click);
       this.btnCancel.DialogResult = DialogResult.Cancel;
       this.btnCancel.Location = new Point(262, 330);
-      this.btnCancel.Name = "button_1";
+      this.btnCancel.Name = "btnCancel";
       this.btnCancel.Size = new Size(75, 23);
       this.btnCancel.TabIndex = 2;
       this.btnCancel.Text = "取消";
