@@ -38,7 +38,7 @@ namespace DoPDFToPPT
             LoadFileFormatFromDetaiFormat(new HtmlFileFormatDetail());
             LoadFileFormatFromDetaiFormat(new JpgFileFormatDetail());
             LoadFileFormatFromDetaiFormat(new PngFileFormatDetail());
-            LoadFileFormatFromDetaiFormat(new GForm6());
+            LoadFileFormatFromDetaiFormat(new PptIteratorFileFormatDetail());
             LoadFileFormatFromDetaiFormat(new PPT2003FileFormatDetail());
             LoadFileFormatFromDetaiFormat(new PdfFileFormatDetail());
             LoadFileFormatFromDetaiFormat(new RtfFileFormatDetail());
@@ -120,7 +120,7 @@ namespace DoPDFToPPT
                 fileFormatDetails.Add(FileFormat.Html, new HtmlFileFormatDetail());
                 fileFormatDetails.Add(FileFormat.JPG, new JpgFileFormatDetail());
                 fileFormatDetails.Add(FileFormat.PNG, new PngFileFormatDetail());
-                fileFormatDetails.Add(FileFormat.PPT, new GForm6());
+                fileFormatDetails.Add(FileFormat.PPT, new PptIteratorFileFormatDetail());
                 fileFormatDetails.Add(FileFormat.PPT2003, new PPT2003FileFormatDetail());
                 fileFormatDetails.Add(FileFormat.Pdf, new PdfFileFormatDetail());
                 fileFormatDetails.Add(FileFormat.RTF, new PdfEditor.BLL.RtfFileFormatDetail());

@@ -4,7 +4,7 @@ using nsWSPDF.nsPdfConverter.Interop;
 
 namespace PdfEditor.BLL
 {
-    public class GForm4 : BaseImageFileFormatDetail
+    public class TiffIteratorFileFormatDetail : BaseImageFileFormatDetail
     {
         public override FileFormat Format { get { return FileFormat.TIFF; } }
         public override string Filter { get { return CommonLanguages.TiffFileFilter; } }

@@ -7,7 +7,7 @@ namespace PdfEditor.BLL
     /// <summary>
     /// EPUB output; settings are pushed to the input-side and output-side converter objects.
     /// </summary>
-    public class GForm5 : BaseFileFormatDetail
+    public class EpubIteratorFileFormatDetail : BaseFileFormatDetail
     {
         public override FileFormat Format { get { return FileFormat.Epub; } } //转出文件类型
         public override string Filter { get { return CommonLanguages.EpubFileFilter; } }//文件过滤器

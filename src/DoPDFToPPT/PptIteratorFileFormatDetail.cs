@@ -6,7 +6,7 @@ namespace DoPDFToPPT
     /// PowerPoint output with no extra converter settings; the filter and extension only offer
     /// .pptx.
     /// </summary>
-    public class GForm6 : BaseFileFormatDetail
+    public class PptIteratorFileFormatDetail : BaseFileFormatDetail
     {
         public override FileFormat Format { get { return FileFormat.PPT; } }
         public override string Filter { get { return "PowerPoint Files(*.pptx)|*.pptx"; } }
