@@ -8,12 +8,12 @@ using Xunit;
 namespace TorvaNix.Tests
 {
     /// <summary>Page numbers, page cut, stitch pages, delete links, add watermark, encryption, remove restriction.</summary>
-    public class PageTools2Tests : IDisposable
+    public class PageEditToolsTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "pt2-" + Guid.NewGuid().ToString("N"));
         private readonly MainForm form = new MainForm();
 
-        public PageTools2Tests()
+        public PageEditToolsTests()
         {
             UI.LaySettingsFiles();
             Directory.CreateDirectory(dir);
