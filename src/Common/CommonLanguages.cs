@@ -26,7 +26,7 @@ namespace BLL
         public static string ToPPT2003ButtonText { get { return "To PowerPoint 2003"; } }
         public static string ToEPUBButtonText { get { return "To EPUB"; } }
         public static string ToHTMLButtonText { get { return "To HTML"; } }
-        public static string ToRIFButtonText { get { return "To RTF"; } }
+        public static string ToRTFButtonText { get { return "To RTF"; } }
         public static string ToTXTButtonText { get { return "To Text"; } }
         public static string ToJPGButtonText { get { return "To JPG"; } }
         public static string ToPNGButtonText { get { return "To PNG"; } }

@@ -128,24 +128,24 @@ namespace DoExcelToPDF
                 {
                     mainForm.IsAddPassword = true;
 
-                    int i = 0;
+                    int permissions = 0;
 
                     // Print is assigned rather than OR-ed, so it must stay the first step; copy
                     // and modify add bits on top. For example, print plus copy gives 2052 | 0x10 =
                     // 2068, and no boxes give 0. With the user password chosen, every right is given.
                     if (chkAllowPrint.Checked || rdoUserPass.Checked)
-                        i = 2052;
+                        permissions = 2052;
 
                     if (chkAllowCopy.Checked || rdoUserPass.Checked)
-                        i = i | 0X10;
+                        permissions = permissions | 0X10;
 
                     if (chkAllowModify.Checked || rdoUserPass.Checked)
-                        i = i | 0X08;
+                        permissions = permissions | 0X08;
 
 
 
 
-                    mainForm.iPass = i;
+                    mainForm.iPass = permissions;
 
                     mainForm.OwnerPass = txtOwnerPass.Text;
                     // Both passwords are passed on as typed, the user password only when it is the
@@ -201,7 +201,7 @@ namespace DoExcelToPDF
 
             txtOwnerPass.Enabled = rdoPermissions.Enabled = rdoUserPass.Enabled = enabled;
 
-            Checked();
+            PasswordMode_Enabled();
         }
 
         public void chkAddWater_CheckedChanged(object sender, EventArgs e)
@@ -338,13 +338,13 @@ namespace DoExcelToPDF
         private void rdoUserPass_CheckedChanged(object sender, EventArgs e)
         {
             
-            Checked();
+            PasswordMode_Enabled();
         }
 
         private void rdoPermissions_CheckedChanged(object sender, EventArgs e)
         {
             
-            Checked();
+            PasswordMode_Enabled();
         }
 
 
@@ -354,7 +354,7 @@ namespace DoExcelToPDF
         /// The two radios share one container, so exactly one group box is enabled at a time.
         /// rdoPermissions starts checked, so permissions are the default.
         /// </summary>
-        private void Checked()
+        private void PasswordMode_Enabled()
         {
             this.groupBoxUserPass.Enabled = rdoUserPass.Checked && chkAddPassword.Checked;
             this.groupBoxPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;

@@ -213,22 +213,22 @@ namespace DoImageToPDF
 					// These are the iTextSharp permission bits: 2052 is printing (4 | 2048), 16 is
 					// copying and 8 is content modification. Example: print and copy give 2052 |
 					// 16 = 2068. Nothing checked gives 0; the user password chosen gives every right.
-					int num = 0;
+					int permissions = 0;
 					if (this.chkAllowPrint.Checked || this.rdoUserPassword.Checked)
 					{
-						num = 2052;
+						permissions = 2052;
 					}
 					if (this.chkAllowCopy.Checked || this.rdoUserPassword.Checked)
 					{
-						num |= 16;
+						permissions |= 16;
 					}
 					if (this.chkAllowModify.Checked || this.rdoUserPassword.Checked)
 					{
-						num |= 8;
+						permissions |= 8;
 					}
 					// The permission mask is only written when passwords are on. When they are
 					// off, the earlier mask stays on the main form.
-					this.mainForm.iPass = num;
+					this.mainForm.iPass = permissions;
 					this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
 					this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;
 				}

@@ -131,22 +131,22 @@ namespace DoInsertPage
 					// Permission value is built by adding flags. Print sets the base, copy and
 					// modify add to it. All three checked gives 2052 + 16 + 8 = 2076; none checked
 					// leaves 0. With the user password chosen, every right is given.
-					int num = 0;
+					int permissions = 0;
 					if (chkAllowPrint.Checked || rdoUserPassword.Checked)
 					{
 						// Assigned rather than added, so this step has to run first or it would
 						// overwrite the copy and modify bits.
-						num = 2052;
+						permissions = 2052;
 					}
 					if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 					{
-						num += 16;
+						permissions += 16;
 					}
 					if (chkAllowModify.Checked || rdoUserPassword.Checked)
 					{
-						num += 8;
+						permissions += 8;
 					}
-					mainForm.iPass = num;
+					mainForm.iPass = permissions;
 					// Both passwords are passed through untrimmed, although the check above trims
 					// the owner password. A user password may be empty, and counts only in its mode.
 					mainForm.OwnerPass = txtOwnerPassword.Text;

@@ -241,12 +241,12 @@ namespace DoPDFToExcel
         }
         #endregion
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rbEnableModify_CheckedChanged(object sender, EventArgs e)
         {
             SetPrintControlStatus();
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rbEnableSome_CheckedChanged(object sender, EventArgs e)
         {
             SetPrintControlStatus();
         }
@@ -547,7 +547,7 @@ namespace DoPDFToExcel
             this.rbEnableModify.TabIndex = 6;
             this.rbEnableModify.Text = "设置打开密码";
             this.rbEnableModify.UseVisualStyleBackColor = true;
-            this.rbEnableModify.CheckedChanged += new EventHandler(this.radioButton1_CheckedChanged);
+            this.rbEnableModify.CheckedChanged += new EventHandler(this.rbEnableModify_CheckedChanged);
             // 
             // rbEnableSome
             // 
@@ -560,7 +560,7 @@ namespace DoPDFToExcel
             this.rbEnableSome.TabStop = true;
             this.rbEnableSome.Text = "设置文档权限";
             this.rbEnableSome.UseVisualStyleBackColor = true;
-            this.rbEnableSome.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
+            this.rbEnableSome.CheckedChanged += new EventHandler(this.rbEnableSome_CheckedChanged);
             // 
             // gbbyFeature
             // 

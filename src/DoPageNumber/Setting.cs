@@ -96,14 +96,14 @@ namespace DoPageNumber
         {
           this.mainForm.IsAddPassword = true;
           // Every right is given, less those whose "no" box is ticked in the permissions mode.
-          int num1 = 0;
+          int permissions = 0;
           if (!this.chkNoPrint.Checked || this.rdoUserPassword.Checked)
-            num1 = 2052;
+            permissions = 2052;
           if (!this.chkNoModify.Checked || this.rdoUserPassword.Checked)
-            num1 |= 8;
+            permissions |= 8;
           if (!this.chkNoCopy.Checked || this.rdoUserPassword.Checked)
-            num1 |= 16;
-          this.mainForm.iPass = num1;
+            permissions |= 16;
+          this.mainForm.iPass = permissions;
           this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
           this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;
         }
@@ -161,13 +161,13 @@ namespace DoPageNumber
     /// </summary>
     private void LoadSettings()
     {
-      string str = Application.StartupPath + "\\Conversion.xml";
+      string path = Application.StartupPath + "\\Conversion.xml";
       try
       {
         XmlDocument xmlDocument = new XmlDocument();
         // Disabling the resolver stops external entities and DTDs in the file from being fetched.
         xmlDocument.XmlResolver = null;
-        xmlDocument.Load(str);
+        xmlDocument.Load(path);
         this.pageSizeType = (PageSizeType) System.Enum.Parse(typeof(PageSizeType), xmlDocument.SelectSingleNode("/conversion/pagesize").InnerText);
         this.cboFont.Text = xmlDocument.SelectSingleNode("/conversion/watermark/fontname").InnerText;
         this.txtWatermarkText.Text = xmlDocument.SelectSingleNode("/conversion/watermark/watermarktext").InnerText;

@@ -128,14 +128,14 @@ namespace DoPasswordRemover
 
 		public void Setting_Load(object sender, EventArgs e)
 		{
-			// The font list is filled before chkOpenFolder runs so that the saved font name can
+			// The font list is filled before LoadSettings runs so that the saved font name can
 			// select an existing item.
 			SetBLL.InitFont(cboFont, null, null, null, null);
 			txtHeight.Enabled = rdoCustom.Checked;
 			txtWidth.Enabled = rdoCustom.Checked;
 			WaterMark_Enabled();
 			Password_Enabled();
-			chkOpenFolder();
+			LoadSettings();
 		}
 
 		public void btnOk_Click(object sender, EventArgs e)
@@ -173,27 +173,27 @@ namespace DoPasswordRemover
 			if (chkAddPassword.Checked)
 			{
 				mainForm.IsAddPassword = true;
-				int num = 0;
+				int permissions = 0;
 				if (chkAllowPrint.Checked || rdoUserPassword.Checked)
 				{
 					// Print is assigned rather than OR-ed, so it must stay the first permission
 					// step or it would wipe the copy and modify bits. 2052 is iTextSharp's
 					// AllowPrinting (4 | 2048). With print and copy checked the result is 2052 |
 					// 16 = 2068.
-					num = 2052;
+					permissions = 2052;
 				}
 				if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 				{
 					// 16 and 8 are iTextSharp's AllowCopy and AllowModifyContents bits. With
-					// nothing checked, num stays 0 and every permission is denied; with the user
+					// nothing checked, permissions stays 0 and every permission is denied; with the user
 					// password chosen, every right is given.
-					num |= 16;
+					permissions |= 16;
 				}
 				if (chkAllowModify.Checked || rdoUserPassword.Checked)
 				{
-					num |= 8;
+					permissions |= 8;
 				}
-				mainForm.iPass = num;
+				mainForm.iPass = permissions;
 				mainForm.OwnerPass = txtOwnerPassword.Text;
 				mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
 			}
@@ -206,7 +206,7 @@ namespace DoPasswordRemover
 			// Identity-H lets the watermark font carry Unicode text such as CJK characters. false
 			// means the font is not embedded.
 			mainForm.fontChinese = FontFactory.GetFont(cboFont.Text, "Identity-H", false);
-			SaveOpenFolder();
+			SaveSettings();
 			Close();
 		}
 
@@ -241,7 +241,7 @@ namespace DoPasswordRemover
 			rdoPermissions.Enabled = (rdoUserPassword.Enabled = chkAddPassword.Checked);
 			// This re-applies which group each radio enables, so a disabled radio's group follows
 			// its saved checked state.
-			chkAdvanced();
+			UpdatePasswordMode();
 		}
 
 		public void chkAddWater_CheckedChanged(object sender, EventArgs e)
@@ -258,7 +258,7 @@ namespace DoPasswordRemover
 			colorLabelW.Enabled = chkAddWater.Checked;
 		}
 
-		private void chkOpenFolder()
+		private void LoadSettings()
 		{
 			string filename = Application.StartupPath + "\\Setting.xml";
 			try
@@ -309,7 +309,7 @@ namespace DoPasswordRemover
 			}
 		}
 
-		private bool SaveOpenFolder()
+		private bool SaveSettings()
 		{
 			bool result = false;
 			string filename = Application.StartupPath + "\\Setting.xml";
@@ -342,15 +342,15 @@ namespace DoPasswordRemover
 
 		private void rdoUserPassword_CheckedChanged(object sender, EventArgs e)
 		{
-			chkAdvanced();
+			UpdatePasswordMode();
 		}
 
 		private void rdoPermissions_CheckedChanged(object sender, EventArgs e)
 		{
-			chkAdvanced();
+			UpdatePasswordMode();
 		}
 
-		private void chkAdvanced()
+		private void UpdatePasswordMode()
 		{
 			grpUserPassword.Enabled = rdoUserPassword.Checked && chkAddPassword.Checked;
 			grpPermissions.Enabled = rdoPermissions.Checked && chkAddPassword.Checked;

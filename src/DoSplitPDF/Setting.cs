@@ -94,14 +94,14 @@ namespace DoSplitPDF
                     // high-quality print, 16 adds copy, 8 adds modify. All three checked gives
                     // 2052 | 16 | 8 = 2076; none checked gives 0, so every right is denied.
                     // With the user password chosen, every right is given.
-                    int num = 0;
+                    int permissions = 0;
                     if (this.chkAllowPrinting.Checked || this.radioUserPassword.Checked)
-                        num = 2052;
+                        permissions = 2052;
                     if (this.chkAllowCopy.Checked || this.radioUserPassword.Checked)
-                        num |= 16;
+                        permissions |= 16;
                     if (this.chkAllowModifyContents.Checked || this.radioUserPassword.Checked)
-                        num |= 8;
-                    this.mainForm.iPass = num;
+                        permissions |= 8;
+                    this.mainForm.iPass = permissions;
                     // The user password is passed on only when it is the chosen mode; with the
                     // permissions chosen the file opens without a prompt while the owner password
                     // guards the rights in iPass.

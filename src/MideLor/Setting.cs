@@ -89,22 +89,22 @@ namespace MideLor
                     // Permission flags are combined as bits and handed to the main window as one
                     // integer; with all three boxes checked the value is 0x804 | 8 | 0x10 = 0x81C,
                     // and with none it stays 0. With the user password chosen, every right is given.
-                    int num = 0;
+                    int permissions = 0;
                     if (this.chkComment.Checked || this.radioButtonFix.Checked)
                     {
                         // Plain assignment is enough here because this is the first flag set and
                         // the value starts at 0.
-                        num = 0x804;
+                        permissions = 0x804;
                     }
                     if (this.chkChanges.Checked || this.radioButtonFix.Checked)
                     {
-                        num |= 8;
+                        permissions |= 8;
                     }
                     if (this.chkCopyText.Checked || this.radioButtonFix.Checked)
                     {
-                        num |= 0x10;
+                        permissions |= 0x10;
                     }
-                    this.mainForm.iPass = num;
+                    this.mainForm.iPass = permissions;
                     this.mainForm.OwnerPass = this.txtOPassword.Text;
                     this.mainForm.UserPass = this.radioButtonFix.Checked ? this.txtUPassword.Text : null;
                 }

@@ -62,23 +62,23 @@ namespace SyriRex
 			if (this.chkAddPassword.Checked)
 			{
 				this.mainForm.IsAddPassword = true;
-				int num = 0;
+				int permissions = 0;
 				if (this.chkAllowCopy.Checked || this.rdoUserPassword.Checked)
 				{
 					// Copy (16), edit (8) and sign, that is filling in signature fields (256), are
 					// OR-ed together. With all three boxes ticked iPass is 16|8|256 = 280; with
 					// none ticked it stays 0. With the user password chosen, every right is given.
-					num = 16;
+					permissions = 16;
 				}
 				if (this.chkAllowEdit.Checked || this.rdoUserPassword.Checked)
 				{
-					num |= 8;
+					permissions |= 8;
 				}
 				if (this.chkAllowSign.Checked || this.rdoUserPassword.Checked)
 				{
-					num |= 256;
+					permissions |= 256;
 				}
-				this.mainForm.iPass = num;
+				this.mainForm.iPass = permissions;
 				this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
 				this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;
 			}

@@ -33,19 +33,19 @@ namespace TorvaNix
             {
                 #region Get Confingure
                 //数据源
-                string fileType = string.Format("Provider=Microsoft.{0}.0;Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
+                string strCon = string.Format("Provider=Microsoft.{0}.0;Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
                     (extension == ".xls" ? "Jet.OLEDB.4" : "ACE.OLEDB.12"), (extension == ".xls" ? 8 : 12), (
                 hasTitle ? "Yes" : "NO")//是否有表头
                 , filePath);
                 //sql
                 string sql = " SELECT * FROM [Sheet1$]";
                 #endregion
-                using (OleDbConnection conn = new OleDbConnection(fileType))
+                using (OleDbConnection conn = new OleDbConnection(strCon))
                 {
-                    using (OleDbDataAdapter cmd = new OleDbDataAdapter(sql, conn))
+                    using (OleDbDataAdapter da = new OleDbDataAdapter(sql, conn))
                     {
                         conn.Open();
-                        cmd.Fill(dataSet);
+                        da.Fill(dataSet);
                     }
                 }
                 if (dataSet != null && dataSet.Tables.Count > 0)

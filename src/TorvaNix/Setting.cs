@@ -60,11 +60,11 @@ namespace TorvaNix
             if (chkAddPassword .Checked )
             {
                 mainForm.IsAddPassword = true;
-                int copyType = 0;
-                if (chkAllowPrint .Checked || rdoUserPassword.Checked) copyType = 2052;
-                if (chkAllowAnnotations.Checked || rdoUserPassword.Checked) copyType = copyType | 32;
-                if (chkAllowCopy.Checked || rdoUserPassword.Checked) copyType = copyType | 16;
-                mainForm.iPass = copyType;
+                int permissions = 0;
+                if (chkAllowPrint .Checked || rdoUserPassword.Checked) permissions = 2052;
+                if (chkAllowAnnotations.Checked || rdoUserPassword.Checked) permissions = permissions | 32;
+                if (chkAllowCopy.Checked || rdoUserPassword.Checked) permissions = permissions | 16;
+                mainForm.iPass = permissions;
                 mainForm.OwnerPass = txtOwnerPassword.Text;
                 mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
             }

@@ -49,7 +49,7 @@ namespace PdfEditor.BLL
         {
             get
             {
-                return CommonLanguages.ToRIFButtonText;
+                return CommonLanguages.ToRTFButtonText;
             }
         }
 
