@@ -134,13 +134,13 @@ namespace DoExcelToPDF
                     // and modify add bits on top. For example, print plus copy gives 2052 | 0x10 =
                     // 2068, and no boxes give 0. With the user password chosen, every right is given.
                     if (chkAllowPrint.Checked || rdoUserPass.Checked)
-                        permissions = 2052;
+                        permissions = iTextSharp.text.pdf.PdfWriter.ALLOW_PRINTING;
 
                     if (chkAllowCopy.Checked || rdoUserPass.Checked)
-                        permissions = permissions | 0X10;
+                        permissions = permissions | iTextSharp.text.pdf.PdfWriter.ALLOW_COPY;
 
                     if (chkAllowModify.Checked || rdoUserPass.Checked)
-                        permissions = permissions | 0X08;
+                        permissions = permissions | iTextSharp.text.pdf.PdfWriter.ALLOW_MODIFY_CONTENTS;
 
 
 

@@ -1,4 +1,5 @@
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -216,15 +217,15 @@ namespace DoImageToPDF
 					int permissions = 0;
 					if (this.chkAllowPrint.Checked || this.rdoUserPassword.Checked)
 					{
-						permissions = 2052;
+						permissions = PdfWriter.ALLOW_PRINTING;
 					}
 					if (this.chkAllowCopy.Checked || this.rdoUserPassword.Checked)
 					{
-						permissions |= 16;
+						permissions |= PdfWriter.ALLOW_COPY;
 					}
 					if (this.chkAllowModify.Checked || this.rdoUserPassword.Checked)
 					{
-						permissions |= 8;
+						permissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
 					}
 					// The permission mask is only written when passwords are on. When they are
 					// off, the earlier mask stays on the main form.

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 using TorvaNix;
 using DoLinkDelete;
 namespace DoInsertPage
@@ -136,15 +137,15 @@ namespace DoInsertPage
 					{
 						// Assigned rather than added, so this step has to run first or it would
 						// overwrite the copy and modify bits.
-						permissions = 2052;
+						permissions = PdfWriter.ALLOW_PRINTING;
 					}
 					if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 					{
-						permissions += 16;
+						permissions += PdfWriter.ALLOW_COPY;
 					}
 					if (chkAllowModify.Checked || rdoUserPassword.Checked)
 					{
-						permissions += 8;
+						permissions += PdfWriter.ALLOW_MODIFY_CONTENTS;
 					}
 					mainForm.iPass = permissions;
 					// Both passwords are passed through untrimmed, although the check above trims

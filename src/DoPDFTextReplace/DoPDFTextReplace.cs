@@ -8,6 +8,7 @@ using DoPDFTextDelete;
 using DoPDFTextReplace;
 using DoUI;
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 
 namespace DoPDFTextReplace
 {
@@ -198,15 +199,15 @@ namespace DoPDFTextDelete
 				{
 					// 2052 sets two print bits together, so a permitted print is full quality; the
 					// later flags are OR'd onto it, so this must stay the first assignment.
-					permissions = 2052;
+					permissions = PdfWriter.ALLOW_PRINTING;
 				}
 				if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 				{
-					permissions |= 16;
+					permissions |= PdfWriter.ALLOW_COPY;
 				}
 				if (chkAllowModify.Checked || rdoUserPassword.Checked)
 				{
-					permissions |= 8;
+					permissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
 				}
 				mainForm.iPass = permissions;
 				mainForm.OwnerPass = txtOwnerPassword.Text;

@@ -19,23 +19,23 @@ namespace DoPDFToPPT
             this.general = new GeneralConfig();
 
             this.general.ShowStartPage = true;
-            this.general.RecentListCount = 20;
-            this.general.DefaultPageLayout = 0;
-            this.general.DefaultZoom = 0;
+            this.general.RecentListCount = OptionsDefaultValue.defaultRecentListCount;
+            this.general.DefaultPageLayout = OptionsDefaultValue.defaultLayout;
+            this.general.DefaultZoom = OptionsDefaultValue.defaultZoom;
             this.general.MatchCase = false;
 
             // The colour channels are stored as separate ints, each 0–255 as taken from the
             // default colour.
             this.font.TxtboxFont = OptionsDefaultValue.DefaultTxtFont;
-            this.font.TxtboxFontSize = 10f;
-            this.font.TxtboxStyle = 0;
+            this.font.TxtboxFontSize = OptionsDefaultValue.defaultTxtFontSize;
+            this.font.TxtboxStyle = OptionsDefaultValue.defaultTxtStyle;
             this.font.TxtboxColorR = int.Parse(OptionsDefaultValue.defaultTxtColor.R.ToString());
             this.font.TxtboxColorG = int.Parse(OptionsDefaultValue.defaultTxtColor.G.ToString());
             this.font.TxtboxColorB = int.Parse(OptionsDefaultValue.defaultTxtColor.B.ToString());
 
             this.font.TxtFont = OptionsDefaultValue.DefaultCtFont;
-            this.font.TxtFontSize = 10f;
-            this.font.TxtStyle = 0;
+            this.font.TxtFontSize = OptionsDefaultValue.defaultCtFontSize;
+            this.font.TxtStyle = OptionsDefaultValue.defaultCtStyle;
             this.font.TxtColorR = int.Parse(OptionsDefaultValue.defaultCtColor.R.ToString());
             this.font.TxtColorG = int.Parse(OptionsDefaultValue.defaultCtColor.G.ToString());
             this.font.TxtColorB = int.Parse(OptionsDefaultValue.defaultCtColor.B.ToString());

@@ -105,11 +105,11 @@ namespace DoPageCut
                     // copy together give 2052 | 16 = 2068. With no box checked, 0 grants none of
                     // them; the open password chosen gives every right.
                     int iPass = 0;
-                    if (chkAllowPrint.Checked || rdoUserPass.Checked) iPass = 2052;
+                    if (chkAllowPrint.Checked || rdoUserPass.Checked) iPass = iTextSharp.text.pdf.PdfWriter.ALLOW_PRINTING;
 
-                    if (chkAllowCopy.Checked || rdoUserPass.Checked) iPass = iPass | 16;
+                    if (chkAllowCopy.Checked || rdoUserPass.Checked) iPass = iPass | iTextSharp.text.pdf.PdfWriter.ALLOW_COPY;
 
-                    if (chkAllowModify.Checked || rdoUserPass.Checked) iPass = iPass | 8;
+                    if (chkAllowModify.Checked || rdoUserPass.Checked) iPass = iPass | iTextSharp.text.pdf.PdfWriter.ALLOW_MODIFY_CONTENTS;
                     this.mainForm.iPass = iPass;
                     this.mainForm.OwnerPass = txtOwnerPass.Text;
                     // The open password is passed only when its mode is selected, and may be empty.

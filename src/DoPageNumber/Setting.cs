@@ -9,6 +9,7 @@ using TorvaNix;
 using DoPagesMerger;
 using DoUI;
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 using Color = System.Drawing.Color;
 
 namespace DoPageNumber
@@ -98,11 +99,11 @@ namespace DoPageNumber
           // Every right is given, less those whose "no" box is ticked in the permissions mode.
           int permissions = 0;
           if (!this.chkNoPrint.Checked || this.rdoUserPassword.Checked)
-            permissions = 2052;
+            permissions = PdfWriter.ALLOW_PRINTING;
           if (!this.chkNoModify.Checked || this.rdoUserPassword.Checked)
-            permissions |= 8;
+            permissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
           if (!this.chkNoCopy.Checked || this.rdoUserPassword.Checked)
-            permissions |= 16;
+            permissions |= PdfWriter.ALLOW_COPY;
           this.mainForm.iPass = permissions;
           this.mainForm.OwnerPass = this.txtOwnerPassword.Text;
           this.mainForm.UserPass = this.rdoUserPassword.Checked ? this.txtUserPassword.Text : null;

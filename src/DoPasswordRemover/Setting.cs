@@ -1,5 +1,6 @@
 using DoUI;
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -180,18 +181,18 @@ namespace DoPasswordRemover
 					// step or it would wipe the copy and modify bits. 2052 is iTextSharp's
 					// AllowPrinting (4 | 2048). With print and copy checked the result is 2052 |
 					// 16 = 2068.
-					permissions = 2052;
+					permissions = PdfWriter.ALLOW_PRINTING;
 				}
 				if (chkAllowCopy.Checked || rdoUserPassword.Checked)
 				{
 					// 16 and 8 are iTextSharp's AllowCopy and AllowModifyContents bits. With
 					// nothing checked, permissions stays 0 and every permission is denied; with the user
 					// password chosen, every right is given.
-					permissions |= 16;
+					permissions |= PdfWriter.ALLOW_COPY;
 				}
 				if (chkAllowModify.Checked || rdoUserPassword.Checked)
 				{
-					permissions |= 8;
+					permissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
 				}
 				mainForm.iPass = permissions;
 				mainForm.OwnerPass = txtOwnerPassword.Text;

@@ -96,11 +96,11 @@ namespace DoSplitPDF
                     // With the user password chosen, every right is given.
                     int permissions = 0;
                     if (this.chkAllowPrinting.Checked || this.radioUserPassword.Checked)
-                        permissions = 2052;
+                        permissions = iTextSharp.text.pdf.PdfWriter.ALLOW_PRINTING;
                     if (this.chkAllowCopy.Checked || this.radioUserPassword.Checked)
-                        permissions |= 16;
+                        permissions |= iTextSharp.text.pdf.PdfWriter.ALLOW_COPY;
                     if (this.chkAllowModifyContents.Checked || this.radioUserPassword.Checked)
-                        permissions |= 8;
+                        permissions |= iTextSharp.text.pdf.PdfWriter.ALLOW_MODIFY_CONTENTS;
                     this.mainForm.iPass = permissions;
                     // The user password is passed on only when it is the chosen mode; with the
                     // permissions chosen the file opens without a prompt while the owner password

@@ -3,6 +3,7 @@ namespace MideLor
     using TorvaNix;
     using DoUI;
     using iTextSharp.text;
+    using iTextSharp.text.pdf;
     using System;
     using System.ComponentModel;
     using System.Diagnostics;
@@ -94,15 +95,15 @@ namespace MideLor
                     {
                         // Plain assignment is enough here because this is the first flag set and
                         // the value starts at 0.
-                        permissions = 0x804;
+                        permissions = PdfWriter.ALLOW_PRINTING;
                     }
                     if (this.chkChanges.Checked || this.radioButtonFix.Checked)
                     {
-                        permissions |= 8;
+                        permissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
                     }
                     if (this.chkCopyText.Checked || this.radioButtonFix.Checked)
                     {
-                        permissions |= 0x10;
+                        permissions |= PdfWriter.ALLOW_COPY;
                     }
                     this.mainForm.iPass = permissions;
                     this.mainForm.OwnerPass = this.txtOPassword.Text;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using TorvaNix;
 using iTextSharp.text;
+using iTextSharp.text.pdf;
 
 
 namespace SyriRex
@@ -68,15 +69,15 @@ namespace SyriRex
 					// Copy (16), edit (8) and sign, that is filling in signature fields (256), are
 					// OR-ed together. With all three boxes ticked iPass is 16|8|256 = 280; with
 					// none ticked it stays 0. With the user password chosen, every right is given.
-					permissions = 16;
+					permissions = PdfWriter.ALLOW_COPY;
 				}
 				if (this.chkAllowEdit.Checked || this.rdoUserPassword.Checked)
 				{
-					permissions |= 8;
+					permissions |= PdfWriter.ALLOW_MODIFY_CONTENTS;
 				}
 				if (this.chkAllowSign.Checked || this.rdoUserPassword.Checked)
 				{
-					permissions |= 256;
+					permissions |= PdfWriter.ALLOW_FILL_IN;
 				}
 				this.mainForm.iPass = permissions;
 				this.mainForm.OwnerPass = this.txtOwnerPassword.Text;

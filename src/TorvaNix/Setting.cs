@@ -61,9 +61,9 @@ namespace TorvaNix
             {
                 mainForm.IsAddPassword = true;
                 int permissions = 0;
-                if (chkAllowPrint .Checked || rdoUserPassword.Checked) permissions = 2052;
-                if (chkAllowAnnotations.Checked || rdoUserPassword.Checked) permissions = permissions | 32;
-                if (chkAllowCopy.Checked || rdoUserPassword.Checked) permissions = permissions | 16;
+                if (chkAllowPrint .Checked || rdoUserPassword.Checked) permissions = PdfWriter.ALLOW_PRINTING;
+                if (chkAllowAnnotations.Checked || rdoUserPassword.Checked) permissions = permissions | PdfWriter.ALLOW_MODIFY_ANNOTATIONS;
+                if (chkAllowCopy.Checked || rdoUserPassword.Checked) permissions = permissions | PdfWriter.ALLOW_COPY;
                 mainForm.iPass = permissions;
                 mainForm.OwnerPass = txtOwnerPassword.Text;
                 mainForm.UserPass = rdoUserPassword.Checked ? txtUserPassword.Text : null;
