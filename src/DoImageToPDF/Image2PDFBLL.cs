@@ -172,11 +172,11 @@ namespace DoImageToPDF
                                     // ways. Example: a 595x842 page and a 1190x842 frame give 0.5
                                     // by width and 1.0 by height, so scaleRate is 0.5. When the
                                     // ratios are equal, both branches run and set the same value.
-                                    if (imageSetHeight / (float)pageHeight >= imageSetWidth / (float)pageWidth)
-                                        scaleRate = imageSetWidth / (float)pageWidth;
+                                    if (imageSetHeight / pageHeight >= imageSetWidth / pageWidth)
+                                        scaleRate = imageSetWidth / pageWidth;
 
-                                    if (imageSetHeight / (float)pageHeight <= imageSetWidth / (float)pageWidth)
-                                        scaleRate = (float)(imageSetHeight / (float)pageHeight);
+                                    if (imageSetHeight / pageHeight <= imageSetWidth / pageWidth)
+                                        scaleRate = imageSetHeight / pageHeight;
                                 }
                                 // In Default mode the page was just sized to this frame, so the
                                 // frame is drawn at full size.
@@ -259,7 +259,7 @@ namespace DoImageToPDF
             }
             catch (Exception)
             { }
-            return (int)dimensions;
+            return dimensions;
         }
     }
 }

@@ -183,11 +183,7 @@ namespace DoInsertPage
 		{
 			// One checkbox drives the owner password box and both mode radios.
 			// PasswordMode_Enabled then sets which mode group is active.
-			TextBox textBox = txtOwnerPassword;
-			RadioButton radioButton = rdoPermissions;
-			bool flag2 = rdoUserPassword.Enabled = chkAddPassword.Checked;
-			bool enabled = radioButton.Enabled = flag2;
-			textBox.Enabled = enabled;
+			txtOwnerPassword.Enabled = rdoPermissions.Enabled = rdoUserPassword.Enabled = chkAddPassword.Checked;
 			PasswordMode_Enabled();
 		}
 

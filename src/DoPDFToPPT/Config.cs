@@ -29,16 +29,16 @@ namespace DoPDFToPPT
             this.font.TxtboxFont = OptionsDefaultValue.DefaultTxtFont;
             this.font.TxtboxFontSize = OptionsDefaultValue.defaultTxtFontSize;
             this.font.TxtboxStyle = OptionsDefaultValue.defaultTxtStyle;
-            this.font.TxtboxColorR = int.Parse(OptionsDefaultValue.defaultTxtColor.R.ToString());
-            this.font.TxtboxColorG = int.Parse(OptionsDefaultValue.defaultTxtColor.G.ToString());
-            this.font.TxtboxColorB = int.Parse(OptionsDefaultValue.defaultTxtColor.B.ToString());
+            this.font.TxtboxColorR = OptionsDefaultValue.defaultTxtColor.R;
+            this.font.TxtboxColorG = OptionsDefaultValue.defaultTxtColor.G;
+            this.font.TxtboxColorB = OptionsDefaultValue.defaultTxtColor.B;
 
             this.font.TxtFont = OptionsDefaultValue.DefaultCtFont;
             this.font.TxtFontSize = OptionsDefaultValue.defaultCtFontSize;
             this.font.TxtStyle = OptionsDefaultValue.defaultCtStyle;
-            this.font.TxtColorR = int.Parse(OptionsDefaultValue.defaultCtColor.R.ToString());
-            this.font.TxtColorG = int.Parse(OptionsDefaultValue.defaultCtColor.G.ToString());
-            this.font.TxtColorB = int.Parse(OptionsDefaultValue.defaultCtColor.B.ToString());
+            this.font.TxtColorR = OptionsDefaultValue.defaultCtColor.R;
+            this.font.TxtColorG = OptionsDefaultValue.defaultCtColor.G;
+            this.font.TxtColorB = OptionsDefaultValue.defaultCtColor.B;
             this.font.AutoMatchFont = true;
 
             this.convert.EPUBCoverImagePath = "";

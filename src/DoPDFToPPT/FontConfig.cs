@@ -37,8 +37,7 @@ namespace DoPDFToPPT
             {
                 // Color.FromArgb throws ArgumentException if any part is outside 0 to 255, and
                 // alpha is always 255. For example, R=255, G=0, B=0 gives opaque red.
-                Color c = Color.FromArgb(TxtboxColorR, TxtboxColorG, TxtboxColorB);
-                return c;
+                return Color.FromArgb(TxtboxColorR, TxtboxColorG, TxtboxColorB);
             }
         }
 
@@ -139,8 +138,7 @@ namespace DoPDFToPPT
             get
             {
                 // Throws the same way as TextboxFontColor when a part is outside 0 to 255.
-                Color c = Color.FromArgb(TxtColorR, TxtColorG, TxtColorB);
-                return c;
+                return Color.FromArgb(TxtColorR, TxtColorG, TxtColorB);
             }
         }
 

@@ -155,8 +155,6 @@ namespace DoPDFToPPT
 
         private void releaseControl(bool scanConvert)
         {
-            OperationCtrlClass ua;
-            
         }
         private void Converter_Rev(OperationCtrlClass.NotifyType NoteType, OperationCtrlClass.NotifyData Notify)
         {
@@ -359,7 +357,7 @@ namespace DoPDFToPPT
             {
                 // PageList entries are page numbers, not indexes; each run converts exactly one
                 // page (start = end).
-                Int32 pageNo = System.Convert.ToInt32(fileObj.PageList[pageIndex]);
+                Int32 pageNo = fileObj.PageList[pageIndex];
                 if (converter!=null)
                     converter.Start(pageNo, pageNo);//从开始页码
             }

@@ -113,8 +113,8 @@ namespace DoPageNumber
           this.mainForm.IsAddPassword = false;
           // Clearing both passwords when encryption is off stops earlier values reaching the main
           // window.
-          this.mainForm.OwnerPass = (string) null;
-          this.mainForm.UserPass = (string) null;
+          this.mainForm.OwnerPass = null;
+          this.mainForm.UserPass = null;
         }
         // Font is re-read here so the main window gets the choice made in this dialog, not the one
         // loaded at open.
@@ -278,14 +278,14 @@ namespace DoPageNumber
       this.groupBoxPermissions.SuspendLayout();
       this.groupBoxUserPassword.SuspendLayout();
       this.SuspendLayout();
-      this.tabControl1.Controls.Add((Control) this.tabPageWatermark);
-      this.tabControl1.Controls.Add((Control) this.tabPagePassword);
+      this.tabControl1.Controls.Add(this.tabPageWatermark);
+      this.tabControl1.Controls.Add(this.tabPagePassword);
       this.tabControl1.Location = new Point(3, 12);
       this.tabControl1.Name = "tabControl1";
       this.tabControl1.SelectedIndex = 0;
       this.tabControl1.Size = new Size(460, 312);
       this.tabControl1.TabIndex = 0;
-      this.tabPageWatermark.Controls.Add((Control) this.groupBoxWatermark);
+      this.tabPageWatermark.Controls.Add(this.groupBoxWatermark);
       this.tabPageWatermark.Location = new Point(4, 21);
       this.tabPageWatermark.Name = "tabPageWatermark";
       this.tabPageWatermark.Padding = new Padding(3);
@@ -293,19 +293,19 @@ namespace DoPageNumber
       this.tabPageWatermark.TabIndex = 1;
       this.tabPageWatermark.Text = "页面设置";
       this.tabPageWatermark.UseVisualStyleBackColor = true;
-      this.groupBoxWatermark.Controls.Add((Control) this.cboFont);
-      this.groupBoxWatermark.Controls.Add((Control) this.lblFont);
-      this.groupBoxWatermark.Controls.Add((Control) this.colorLabelW);
-      this.groupBoxWatermark.Controls.Add((Control) this.lblColor);
-      this.groupBoxWatermark.Controls.Add((Control) this.lblOpacity);
-      this.groupBoxWatermark.Controls.Add((Control) this.txtOpacity);
-      this.groupBoxWatermark.Controls.Add((Control) this.lblOpacityRange);
-      this.groupBoxWatermark.Controls.Add((Control) this.lblAngleRange);
-      this.groupBoxWatermark.Controls.Add((Control) this.txtAngle);
-      this.groupBoxWatermark.Controls.Add((Control) this.lblAngle);
-      this.groupBoxWatermark.Controls.Add((Control) this.txtFontSize);
-      this.groupBoxWatermark.Controls.Add((Control) this.txtWatermarkText);
-      this.groupBoxWatermark.Controls.Add((Control) this.chkAddWatermark);
+      this.groupBoxWatermark.Controls.Add(this.cboFont);
+      this.groupBoxWatermark.Controls.Add(this.lblFont);
+      this.groupBoxWatermark.Controls.Add(this.colorLabelW);
+      this.groupBoxWatermark.Controls.Add(this.lblColor);
+      this.groupBoxWatermark.Controls.Add(this.lblOpacity);
+      this.groupBoxWatermark.Controls.Add(this.txtOpacity);
+      this.groupBoxWatermark.Controls.Add(this.lblOpacityRange);
+      this.groupBoxWatermark.Controls.Add(this.lblAngleRange);
+      this.groupBoxWatermark.Controls.Add(this.txtAngle);
+      this.groupBoxWatermark.Controls.Add(this.lblAngle);
+      this.groupBoxWatermark.Controls.Add(this.txtFontSize);
+      this.groupBoxWatermark.Controls.Add(this.txtWatermarkText);
+      this.groupBoxWatermark.Controls.Add(this.chkAddWatermark);
       this.groupBoxWatermark.Location = new Point(16, 22);
       this.groupBoxWatermark.Name = "groupBox1";
       this.groupBoxWatermark.Size = new Size(396, 231);
@@ -394,13 +394,13 @@ namespace DoPageNumber
       this.chkAddWatermark.Text = "页面设置";
       this.chkAddWatermark.UseVisualStyleBackColor = true;
       this.chkAddWatermark.CheckedChanged += new EventHandler(this.chkAddWater_CheckedChanged);
-      this.tabPagePassword.Controls.Add((Control) this.rdoUserPassword);
-      this.tabPagePassword.Controls.Add((Control) this.rdoPermissions);
-      this.tabPagePassword.Controls.Add((Control) this.groupBoxPermissions);
-      this.tabPagePassword.Controls.Add((Control) this.groupBoxUserPassword);
-      this.tabPagePassword.Controls.Add((Control) this.chkAddPassword);
-      this.tabPagePassword.Controls.Add((Control) this.txtOwnerPassword);
-      this.tabPagePassword.Controls.Add((Control) this.lblOwnerPassword);
+      this.tabPagePassword.Controls.Add(this.rdoUserPassword);
+      this.tabPagePassword.Controls.Add(this.rdoPermissions);
+      this.tabPagePassword.Controls.Add(this.groupBoxPermissions);
+      this.tabPagePassword.Controls.Add(this.groupBoxUserPassword);
+      this.tabPagePassword.Controls.Add(this.chkAddPassword);
+      this.tabPagePassword.Controls.Add(this.txtOwnerPassword);
+      this.tabPagePassword.Controls.Add(this.lblOwnerPassword);
       this.tabPagePassword.Location = new Point(4, 21);
       this.tabPagePassword.Name = "tabPage1";
       this.tabPagePassword.Padding = new Padding(3);
@@ -426,9 +426,9 @@ namespace DoPageNumber
       this.rdoPermissions.Text = "使用权限加密";
       this.rdoPermissions.UseVisualStyleBackColor = true;
       this.rdoPermissions.CheckedChanged += new EventHandler(this.rdoPermissions_CheckedChanged);
-      this.groupBoxPermissions.Controls.Add((Control) this.chkNoCopy);
-      this.groupBoxPermissions.Controls.Add((Control) this.chkNoPrint);
-      this.groupBoxPermissions.Controls.Add((Control) this.chkNoModify);
+      this.groupBoxPermissions.Controls.Add(this.chkNoCopy);
+      this.groupBoxPermissions.Controls.Add(this.chkNoPrint);
+      this.groupBoxPermissions.Controls.Add(this.chkNoModify);
       this.groupBoxPermissions.Location = new Point(33, 167);
       this.groupBoxPermissions.Name = "groupBox2";
       this.groupBoxPermissions.Size = new Size(385, 104);
@@ -455,8 +455,8 @@ namespace DoPageNumber
       this.chkNoModify.TabIndex = 2;
       this.chkNoModify.Text = "禁止修改";
       this.chkNoModify.UseVisualStyleBackColor = true;
-      this.groupBoxUserPassword.Controls.Add((Control) this.txtUserPassword);
-      this.groupBoxUserPassword.Controls.Add((Control) this.lblUserPassword);
+      this.groupBoxUserPassword.Controls.Add(this.txtUserPassword);
+      this.groupBoxUserPassword.Controls.Add(this.lblUserPassword);
       this.groupBoxUserPassword.Location = new Point(33, 93);
       this.groupBoxUserPassword.Name = "groupBox3";
       this.groupBoxUserPassword.Size = new Size(385, 68);
@@ -505,14 +505,14 @@ namespace DoPageNumber
       this.btnCancel.Text = "取消";
       this.btnCancel.UseVisualStyleBackColor = true;
       this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-      this.AcceptButton = (IButtonControl) this.btnOk;
+      this.AcceptButton = this.btnOk;
       this.AutoScaleDimensions = new SizeF(6f, 12f);
       this.AutoScaleMode = AutoScaleMode.Font;
-      this.CancelButton = (IButtonControl) this.btnCancel;
+      this.CancelButton = this.btnCancel;
       this.ClientSize = new Size(475, 365);
-      this.Controls.Add((Control) this.btnCancel);
-      this.Controls.Add((Control) this.btnOk);
-      this.Controls.Add((Control) this.tabControl1);
+      this.Controls.Add(this.btnCancel);
+      this.Controls.Add(this.btnOk);
+      this.Controls.Add(this.tabControl1);
       this.FormBorderStyle = FormBorderStyle.FixedSingle;
       // No .resx ships with the sources (the resource lookup throws): the default icon stays.
       // this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");

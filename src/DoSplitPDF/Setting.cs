@@ -136,12 +136,9 @@ namespace DoSplitPDF
 
         public void Password_Enabled()
         {
-          bool flag;
           // Protection off disables both radios and the owner box; radioButtonEnable then toggles
           // the two group boxes from the radio states alone.
-          this.radioUserPassword.Enabled = (flag = this.chkAddPassword.Checked);
-          this.radioPermissions.Enabled = flag;
-          this.txtOwnerPassword.Enabled = flag;
+          this.txtOwnerPassword.Enabled = this.radioPermissions.Enabled = this.radioUserPassword.Enabled = this.chkAddPassword.Checked;
           this.radioButtonEnable();
         }
 

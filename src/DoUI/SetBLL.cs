@@ -10,7 +10,7 @@ namespace DoUI
         public static void InitFont(ComboBox cboFont, object arg1 = null, object arg2 = null, object arg3 = null, object arg4 = null)
         {
             cboFont.Items.Clear();
-            foreach (string name in FontFactory.RegisteredFonts.Cast<string>().OrderBy(n => n))
+            foreach (string name in FontFactory.RegisteredFonts.OrderBy(n => n))
                 cboFont.Items.Add(name);
             if (cboFont.Items.Count > 0)
                 cboFont.SelectedIndex = 0;

@@ -71,7 +71,7 @@ namespace TorvaNix.Tests
                     Assert.Equal(files[i], string.Join(",", Enumerable.Range(1, reader.NumberOfPages).Select(p => reader.GetPageSizeWithRotation(p)).Select(r => Math.Round(r.Width) + "x" + Math.Round(r.Height))));
                     // The last page holds the TIFF's second frame itself.
                     PdfDictionary images = reader.GetPageN(reader.NumberOfPages).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
-                    if (i == files.Length - 1) Assert.Equal(90, ((PdfDictionary)PdfReader.GetPdfObject(images.Get(images.Keys.Cast<PdfName>().Single()))).GetAsNumber(PdfName.Width).IntValue);
+                    if (i == files.Length - 1) Assert.Equal(90, ((PdfDictionary)PdfReader.GetPdfObject(images.Get(images.Keys.Single()))).GetAsNumber(PdfName.Width).IntValue);
                     reader.Close();
                 }
             }
