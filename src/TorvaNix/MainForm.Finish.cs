@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -20,7 +21,7 @@ namespace TorvaNix
         internal System.Drawing.Color wmColor = System.Drawing.Color.Gray;
 
         /// <summary>
-        /// The watermark controls of each settings dialog: text (several joined by '+'), size, angle and
+        /// The watermark fields of each settings dialog: text (several joined by '+'), size, angle and
         /// opacity in percent; "-" where the dialog has none and the default stays.
         /// </summary>
         private static readonly Dictionary<string, string[]> watermarkControls = new Dictionary<string, string[]>
@@ -52,14 +53,21 @@ namespace TorvaNix
             wmSize = Number(ControlText(dialog, names[1]), wmSize);
             wmAngle = Number(ControlText(dialog, names[2]), wmAngle);
             wmOpacity = Number(ControlText(dialog, names[3]), wmOpacity * 100) / 100f;
-            Control color = dialog.Controls.Find("colorLabelW", true).FirstOrDefault();
-            if (color != null) wmColor = ((DoUI.ColorLabel)color).SelectedColor;
+            DoUI.ColorLabel color = Field(dialog, "colorLabelW") as DoUI.ColorLabel;
+            if (color != null) wmColor = color.SelectedColor;
         }
 
         private static string ControlText(Form dialog, string name)
         {
-            Control control = dialog.Controls.Find(name, true).FirstOrDefault();
+            Control control = Field(dialog, name);
             return control == null ? "" : control.Text.Trim();
+        }
+
+        /// <summary>The dialog's control held in the field of that name (its designer Name may differ); null where none.</summary>
+        private static Control Field(Form dialog, string name)
+        {
+            FieldInfo field = dialog.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return field == null ? null : field.GetValue(dialog) as Control;
         }
 
         private static float Number(string text, float fallback)

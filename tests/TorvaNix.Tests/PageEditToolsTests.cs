@@ -137,6 +137,16 @@ namespace TorvaNix.Tests
         }
 
         [Fact]
+        public void TheWatermarkOfADialogWhoseControlNamesDifferFromItsFieldsIsWritten()
+        {
+            form.btnSplitPDF_Click(null, null);
+            Confirm(new DoSplitPDF.Setting(form), d => { d.chkAddWatermark.Checked = true; d.txtWatermarkString.Text = "SPLITMARK"; d.btnOk_Click(null, null); });
+            Start(MakePdf("a", 2), split: "2");
+            PdfReader reader = new PdfReader(Path.Combine(dir, "out", "a_1.pdf"));
+            Assert.Contains("SPLITMARK", Content(reader, 2));
+        }
+
+        [Fact]
         public void EncryptionAsksForThePasswordAndNeedsOne()
         {
             form.btnEncryption_Click(null, null);
