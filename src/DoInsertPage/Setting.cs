@@ -100,7 +100,7 @@ namespace DoInsertPage
 			WaterMark_Enabled();
 			Password_Enabled();
 			LoadSettings();
-			mainForm.fontChinese = FontFactory.GetFont(cboWaterFont.Text, "Unicode", false);
+			mainForm.fontChinese = FontFactory.GetFont(cboWaterFont.Text, BaseFont.IDENTITY_H, false);
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace DoInsertPage
 					mainForm.OwnerPass = null;
 					mainForm.UserPass = null;
 				}
-				mainForm.fontChinese = FontFactory.GetFont(cboWaterFont.Text, "Unicode", false);
+				mainForm.fontChinese = FontFactory.GetFont(cboWaterFont.Text, BaseFont.IDENTITY_H, false);
 				// Runs only after mainForm has been updated, so a failed save (false result,
 				// ignored here) still applies the choices for this session.
 				SaveSettings();

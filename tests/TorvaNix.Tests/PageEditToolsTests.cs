@@ -147,6 +147,15 @@ namespace TorvaNix.Tests
         }
 
         [Fact]
+        public void TheInsertDialogsWatermarkCanBeReadBackFromTheWrittenPage()
+        {
+            form.btnInsertPage_Click(null, null);
+            Confirm(new DoInsertPage.Setting(form), d => { d.chkAddWater.Checked = true; d.txtWaterText.Text = "INSERTMARK"; d.btnOk_Click(null, null); });
+            PdfReader reader = new PdfReader(Start(MakePdf("a", 1), split: MakePdf("x", 1), pages: "1"));
+            Assert.Contains("(INSERTMARK)Tj", Content(reader, 1));
+        }
+
+        [Fact]
         public void EncryptionAsksForThePasswordAndNeedsOne()
         {
             form.btnEncryption_Click(null, null);
